@@ -18,10 +18,10 @@ namespace MileNix.IO
 			return source.CopyTo( path );
 		}
 
-		public static FileInfo CopyTo( this FileInfo source, DirectoryInfo directory, bool overwrite )
+		public static FileInfo CopyTo( this FileInfo source, DirectoryInfo directory, bool overrideExists )
 		{
 			var path = Path.Combine( directory.FullName, source.Name );
-			return source.CopyTo( path, overwrite );
+			return source.CopyTo( path, overrideExists );
 		}
 
 		public static DriveInfo ToDriveInfo( this FileInfo source )
