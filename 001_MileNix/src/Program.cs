@@ -26,7 +26,7 @@ namespace MileNix
             {
                 BaseFileName = "Trace",
                 FolderPath = Paths.LogFolder.FullName,
-                Split = Diagnostics.FileLogTraceListener.SplitType.Daily,
+                Split = Diagnostics.FileLogTraceListener.SplitType.Day,
                 KeepSpan = 5,
             };
             Trace.Listeners.Add(listener);

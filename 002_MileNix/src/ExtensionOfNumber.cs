@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace MileNix
 {
@@ -34,8 +35,20 @@ namespace MileNix
 
         public static double? ToDoubleOrNull(this float? source)
         {
-            // Through the decimal text, so that 0.1f gives 0.1 and not 0.100000001490116.
-            return source.HasValue ? (double?)double.Parse(source.Value.ToString("R")) : null;
+            return source.HasValue ? (double?)source.Value.ToDouble() : null;
+        }
+
+        /// <summary>
+        /// Through the shortest text of the float, so that 0.1f gives 0.1 and not 0.100000001490116.
+        /// </summary>
+        public static double ToDouble(this float source)
+        {
+            return double.Parse(source.ToString("R", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+        }
+
+        public static float ToSingle(this double source)
+        {
+            return (float)source;
         }
 
         public static double ToDouble(this decimal source)
@@ -52,14 +65,24 @@ namespace MileNix
         /// Moves the decimal point of a value stored for oldPoint places to newPoint places: 12.3
         /// with 1 place becomes 1.23 with 2 places, as the stored integer 123 keeps its digits.
         /// </summary>
+        public static double ShiftDecimalPoint(this double source, int newPoint, int oldPoint)
+        {
+            return source * Math.Pow(10, oldPoint - newPoint);
+        }
+
         public static double? ShiftDecimalPoint(this double? source, int newPoint, int oldPoint)
         {
-            return source.HasValue ? (double?)(source.Value * Math.Pow(10, oldPoint - newPoint)) : null;
+            return source.HasValue ? (double?)source.Value.ShiftDecimalPoint(newPoint, oldPoint) : null;
+        }
+
+        public static double Round(this double source, int digits)
+        {
+            return Math.Round(source, digits, MidpointRounding.AwayFromZero);
         }
 
         public static double? Round(this double? source, int digits)
         {
-            return source.HasValue ? (double?)Math.Round(source.Value, digits, MidpointRounding.AwayFromZero) : null;
+            return source.HasValue ? (double?)source.Value.Round(digits) : null;
         }
 
         /// <summary>

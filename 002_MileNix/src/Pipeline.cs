@@ -18,18 +18,6 @@ namespace MileNix
             return source;
         }
 
-        /// <summary>
-        /// A null value is passed over: the action runs only on a value.
-        /// </summary>
-        public static TSource? Do<TSource>(this TSource? source, Action<TSource> action) where TSource : struct
-        {
-            if (source.HasValue)
-            {
-                action(source.Value);
-            }
-            return source;
-        }
-
         public static TSource DoIf<TSource>(this TSource source, Func<TSource, bool> predicate, Action<TSource> action)
         {
             if (predicate(source))

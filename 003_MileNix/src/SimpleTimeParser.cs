@@ -140,7 +140,7 @@ namespace MileNix
             // leaving the first part unpadded.
             string format = new StringBuilder().Append("{0").AppendIf(zeroFill >= 0, ":" + Linq.Sequence.Join(Enumerable.Repeat("0", zeroFill), string.Empty)).Append("}").Append(":{1:00}").ToString();
 
-            if (timeUnit != TimeUnit.MinSec)
+            if (timeUnit != TimeUnit.MinuteSecond)
             {
                 // Any unit other than MinSec and None shows hours and minutes, and hours are not
                 // wrapped at 24, so 90000 gives 25:00.
@@ -213,7 +213,7 @@ namespace MileNix
                 return 0;
             }
 
-            if (timeUnit == TimeUnit.MinSec)
+            if (timeUnit == TimeUnit.MinuteSecond)
             {
                 return (int)time.TotalSeconds;
             }

@@ -62,7 +62,7 @@ namespace MileNix.C1Grid
 			return source;
 		}
 
-		public static Row SetAllowEditingWith(this Row source ,bool value)
+		public static Row SetAllowEditingWith(this Row source ,bool value = true)
 		{
 			source.AllowEditing = value;
 			return source;

@@ -8,8 +8,8 @@ namespace MileNix.C1Grid {
     public class ATStartDataMap : DataMapBase<int, string> {
 
         public ATStartDataMap() {
-            this.Add((int)ATStartDirection.Forward, ATStartDirection.Forward.GetDisplayText());
-            this.Add((int)ATStartDirection.Backward, ATStartDirection.Backward.GetDisplayText());
+            this.Add((int)ATStartDirection.Up, ATStartDirection.Up.GetDisplayText());
+            this.Add((int)ATStartDirection.Down, ATStartDirection.Down.GetDisplayText());
         }
     }
 }

@@ -8,8 +8,8 @@ namespace MileNix.C1Grid {
         /// Maps each DecideCH channel to its display text for a combo-style cell.
         /// </summary>
         public DecideCHDataMap() {
-            this.Add(DecideCH.CH1.ToInt32(), DecideCH.CH1.GetDisplayText());
-            this.Add(DecideCH.CH2.ToInt32(), DecideCH.CH2.GetDisplayText());
+            this.Add(DecideCH.Ch1.ToInt32(), DecideCH.Ch1.GetDisplayText());
+            this.Add(DecideCH.Ch2.ToInt32(), DecideCH.Ch2.GetDisplayText());
         }
 
     }

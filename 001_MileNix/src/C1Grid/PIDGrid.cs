@@ -114,9 +114,9 @@ namespace MileNix.C1Grid
             //ステップ移行の値幅設定
             Rows[RowIndex.StepP].SetSingleCellEditor(0.0f, 999.9f, 1);
 
-            Rows[RowIndex.StepI].SetDataTypeWith(typeof(int?)).SetAllowEditingWith(true).SetEditorWith(new IntCellEditor(MinValue: 0f, MaxValue: 9999f));
+            Rows[RowIndex.StepI].SetDataTypeWith(typeof(int?)).SetAllowEditingWith(true).SetEditorWith(new IntCellEditor(min: 0f, max: 9999f));
 
-            Rows[RowIndex.StepD].SetDataTypeWith(typeof(int?)).SetAllowEditingWith(true).SetEditorWith(new IntCellEditor(MinValue: 0f, MaxValue: 9999f));
+            Rows[RowIndex.StepD].SetDataTypeWith(typeof(int?)).SetAllowEditingWith(true).SetEditorWith(new IntCellEditor(min: 0f, max: 9999f));
 
             Rows[RowIndex.StepARWH].SetSingleCellEditor(0f, 100f, 1);
 
@@ -142,9 +142,9 @@ namespace MileNix.C1Grid
 
             Rows[RowIndex.ZoneP].SetSingleCellEditor(0.0f, 999.9f, 1);
 
-            Rows[RowIndex.ZoneI].SetDataTypeWith(typeof(int?)).SetAllowEditingWith(true).SetEditorWith(new IntCellEditor(MinValue: 0f, MaxValue: 9999f));
+            Rows[RowIndex.ZoneI].SetDataTypeWith(typeof(int?)).SetAllowEditingWith(true).SetEditorWith(new IntCellEditor(min: 0f, max: 9999f));
 
-            Rows[RowIndex.ZoneD].SetDataTypeWith(typeof(int?)).SetAllowEditingWith(true).SetEditorWith(new IntCellEditor(MinValue: 0f, MaxValue: 9999f));
+            Rows[RowIndex.ZoneD].SetDataTypeWith(typeof(int?)).SetAllowEditingWith(true).SetEditorWith(new IntCellEditor(min: 0f, max: 9999f));
 
             Rows[RowIndex.ZoneARWH].SetSingleCellEditor(0f, 100f, 1);
 
@@ -431,8 +431,8 @@ namespace MileNix.C1Grid
         {
             // Key 1 enables the AT point and 0 disables it; these are the int values stored in the
             // Point rows.
-            this.Add(1, MileNix.ExtensionOfATPoint.GetDisplayText(ATPoint.EnableATPoint));
-            this.Add(0, MileNix.ExtensionOfATPoint.GetDisplayText(ATPoint.DisableATPoint));
+            this.Add(1, MileNix.ExtensionOfATPoint.GetDisplayText(ATPoint.On));
+            this.Add(0, MileNix.ExtensionOfATPoint.GetDisplayText(ATPoint.Off));
         }
     }
 }

@@ -96,8 +96,8 @@ namespace MileNix.IO
         public Nullable<DeviceType> ToDeviceType()
         {
             if (string.IsNullOrEmpty(ShortTypeCode)) return null;
-            if (ShortTypeCode.Contains("DP1")) return (Servo) ? DeviceType.DP1300S : DeviceType.DP1300V;
-            if (ShortTypeCode.Contains("DP2")) return (Servo) ? DeviceType.DP2300S : DeviceType.DP2300V;
+            if (ShortTypeCode.Contains("DP1")) return (Servo) ? DeviceType.DP1000GServo : DeviceType.DP1000G;
+            if (ShortTypeCode.Contains("DP2")) return (Servo) ? DeviceType.DP2000GServo : DeviceType.DP2000G;
             if (ShortTypeCode.Contains("DP3")) return DeviceType.DP3000G;
             return null;
         }

@@ -312,7 +312,7 @@ namespace MileNix.IO
         /// </summary>
         public void CopyToReportFile(DeviceType deviceType, ReportID id)
         {
-            var templateFile = id == ReportID.ControlConstantsReport ?
+            var templateFile = id == ReportID.Control ?
                                 GetControlTemplateFile(deviceType) : GetPatternTemplateFile(deviceType);
 
             // The report temp folder may not exist yet, and CopyTo needs the target folder to be

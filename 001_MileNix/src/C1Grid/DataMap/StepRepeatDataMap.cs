@@ -175,8 +175,8 @@ namespace MileNix.C1Grid.DataMap
 		{
 			// This fixed two-entry map is filled in the constructor and has no BuildWith to refill
 			// it.
-			this.Add(ControlDirection.Cooling.ToInt32(), ControlDirection.Cooling.GetDisplayText());
-			this.Add(ControlDirection.Heating.ToInt32(), ControlDirection.Heating.GetDisplayText());
+			this.Add(ControlDirection.Positive.ToInt32(), ControlDirection.Positive.GetDisplayText());
+			this.Add(ControlDirection.Reverse.ToInt32(), ControlDirection.Reverse.GetDisplayText());
 		}
 	}
 	public class AlgorithmDataMap : DataMapBase<int, string>

@@ -1,5 +1,4 @@
 using C1.Win.C1FlexGrid;
-using MileNix.Common.C1FlexgridExtensions;
 using MileNix.Linq;
 using System.Collections;
 using System.Drawing;

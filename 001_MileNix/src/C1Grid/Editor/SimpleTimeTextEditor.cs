@@ -22,7 +22,7 @@ namespace MileNix.C1Grid.Editor
         public int Max { get; private set; }
 
         public SimpleTimeTextEditor()
-            : this(TimeUnit.Second)
+            : this(TimeUnit.MinuteSecond)
         { }
 
         public SimpleTimeTextEditor(TimeUnit timeUnit)
@@ -54,7 +54,7 @@ namespace MileNix.C1Grid.Editor
             }
             // Parse failure counts as out of range, so this returns true only for text that parses
             // and falls within Min..Max.
-            return sValue.IsBetween(Min, Max);
+            return ((int?)sValue).IsBetween(Min, Max);
         }
 
         

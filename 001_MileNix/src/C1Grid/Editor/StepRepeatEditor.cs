@@ -1,5 +1,4 @@
 using C1.Win.C1FlexGrid;
-using MileNix.Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;

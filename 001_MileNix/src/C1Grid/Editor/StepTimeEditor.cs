@@ -21,7 +21,7 @@ namespace MileNix.C1Grid.Editor
         public int Max { get; private set; }
 
         public StepTimeEditor()
-            : this(TimeUnit.Second)
+            : this(TimeUnit.MinuteSecond)
         { }
 
         public StepTimeEditor(TimeUnit timeUnit)

@@ -21,7 +21,7 @@ namespace MileNix.C1Grid.Editor
         public int Max { get; private set; }
 
         public StepTimeTextEditor()
-            : this(TimeUnit.Second)
+            : this(TimeUnit.MinuteSecond)
         { }
 
         public StepTimeTextEditor(TimeUnit timeUnit)
@@ -58,7 +58,7 @@ namespace MileNix.C1Grid.Editor
                 return false;
             }
             // Text that fails to parse also returns false here.
-            return sValue.IsBetween(Min, Max);
+            return ((int?)sValue).IsBetween(Min, Max);
         }
 
         

@@ -6,7 +6,6 @@ using System.Drawing.Design;
 using System.Linq;
 using System.Windows.Forms;
 using System.Collections;
-using MileNix.Common.C1FlexgridExtensions;
 
 namespace MileNix.C1Grid.Editor
 {

@@ -5,26 +5,7 @@ using C1.Win.C1FlexGrid;
 using MileNix;
 using MileNix.C1Grid;
 using MileNix.C1Grid.DataMap;
-using MileNix.Core;
-using MileNix.C1Grid.DataBinding;
-using MileNix.Core.DataMapping;
-using MileNix.IO.Csv;
-using MileNix.IO.Csv.Writing;
-using MileNix.IO.Document.Template.Common;
-using MileNix.IO.Document.Template.Shared;
-using MileNix.IO.ExcelDocument.Creator;
-using MileNix.IO.ExcelDocument.Helper;
-using MileNix.IO.ExcelDocument.Parser;
-using MileNix.IO.ExcelDocument.Parser.SettingData;
-using MileNix.IO.Xml;
-using MileNix.IO.Xml.Writer;
-using MileNix.IO.Xml.Writer.Csv;
 using MileNix.Linq;
-using MileNix.Ui.WinForms;
-using MileNix.Windows.Forms.Properties;
-using MileNix.Windows.Forms.Service;
-using MileNix.Windows.Forms.Service.DataMapping;
-using SpreadsheetGear;
 
 namespace MileNix.Windows.Forms
 {
@@ -111,7 +92,7 @@ namespace MileNix.Windows.Forms
             var burnOut = ParameterStore.GetPatternSettingType(patternNum);
             // A missing setting type is treated like EnableWhenIdle. In both cases no tooltip is
             // shown.
-            if (!burnOut.HasValue || burnOut.Value.ToPatternSettingType() == PatternSettingType.EnableWhenIdle)
+            if (!burnOut.HasValue || burnOut.Value.ToPatternSettingType() == PatternSettingType.SV)
             {
                 return;
             }
@@ -396,12 +377,12 @@ namespace MileNix.Windows.Forms
             // エンドモードの値が0なら出力値は0になるようにする。
             // 0以外は出力値が残ったままになる
             var endMode1 = ParameterStore.GetEndMode1(num);
-            if (endMode1.HasValue && endMode1.Value == ExtensionOfEndMode.ToByte(EndMode.NONE))
+            if (endMode1.HasValue && endMode1.Value == ExtensionOfEndMode.ToByte(EndMode.Control))
             {
                 ParameterStore.SetOutputValue1(num, 0);
             }
             var endMode2 = ParameterStore.GetEndMode2(num);
-            if (endMode2.HasValue && endMode2.Value == ExtensionOfEndMode.ToByte(EndMode.NONE))
+            if (endMode2.HasValue && endMode2.Value == ExtensionOfEndMode.ToByte(EndMode.Control))
             {
                 ParameterStore.SetOutputValue2(num, 0);
             }

@@ -184,7 +184,7 @@ namespace MileNix.Windows.Forms {
          var patternSettingType = ParameterStore.GetPatternSettingType(patternNum).ToInt32OrNull();
          // The easy pattern type gets the simple time editor for both the used and next-step time
          // cells; every other type, including an unknown one, gets the step editor.
-         if (patternSettingType == PatternSettingType.Easy.ToInt32()) {
+         if (patternSettingType == PatternSettingType.Rate.ToInt32()) {
             SimpleEditor.TimeUnit = unit;
             grid.Styles[PatternGridCellStyle.VlidStepTime.ToString()].SetEditorWith(SimpleEditor);
             grid.Styles[PatternGridCellStyle.NextValidStepTime.ToString()].SetEditorWith(SimpleEditor);
@@ -197,7 +197,7 @@ namespace MileNix.Windows.Forms {
       private void SetCellStyleOfOutput(PatternGrid grid, byte? endMode, string styleName) {
          grid.Styles[styleName].SetBackColorWith(Color.LightYellow);
          //終了出力設定でARBの場合、[BA]の出力値は編集不可
-         if (endMode == EndMode.Arb.ToByte()) {
+         if (endMode == EndMode.Control.ToByte()) {
             grid.Styles[styleName].SetInvalidBackColorWith();
          }
       }
@@ -210,7 +210,7 @@ namespace MileNix.Windows.Forms {
          // The easy type locks row 2 in every used step and the next-step column; other types lock
          // row 3 instead.
          var row = 3;
-         if (patternSettingType.Value.ToPatternSettingType() == PatternSettingType.Easy) {
+         if (patternSettingType.Value.ToPatternSettingType() == PatternSettingType.Rate) {
             row = 2;
          }
          Enumerable.Range(1, step)

@@ -4,8 +4,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using MileNix.C1Grid;
-using MileNix.Common;
-using MileNix.C1Grid.DrawUnitInfo;
 using System.ComponentModel;
 using MileNix.Linq;
 
@@ -16,78 +14,6 @@ namespace MileNix.Windows.Forms
     /// </summary>
     public partial class MainForm : Form
     {
-        // PIDグリッド
-        private MileNix.C1Grid.PIDGrid PidGrid;
-
-        // AT関連グリッド
-        private MileNix.C1Grid.ATGrid ATGrid;
-
-        // ALARM(DO出力設定)グリッド
-        private MileNix.C1Grid.AlarmGrid AlarmGrid;
-
-        // 出力条件設定グリッド
-        private MileNix.C1Grid.OutputGrid OutputGrid;
-
-        // HC/カスケードグリッド
-        private MileNix.C1Grid.HCCascadeGrid HCCascadeGrid;
-
-        // 入力設定グリッド
-        private MileNix.C1Grid.InputGrid InputGrid;
-
-        // Mass Flowグリッド
-        private MileNix.C1Grid.MassFlowGrid MassFlowGrid;
-
-        // 搬送グリッド
-        private MileNix.C1Grid.TransmissionGrid TransmissionGrid;
-
-        // 隙間グリッド
-        private NumericUpDown GapBox;
-
-        // 隙間ラベル
-        private Label GapLabel;
-
-        // Mass Flow Gridラベル
-        private Label MassFlowLabel;
-
-        // 出力処理方式ボックス
-        private ComboBox OutputMethodBox;
-
-        // 出力処理方式ラベル
-        private Label OutputMethodLabel;
-
-        // CHスイッチ追従グリッドラベル
-        private Label CHSwitchLabel;
-
-        // CHスイッチ追従グリッド
-        private MileNix.C1Grid.CHSwitchGrid CHSwitchGrid;
-
-        // センサ、リミッタグリッド
-        private MileNix.C1Grid.SensorGrid SensorGrid;
-
-        // 補正IN、温度補正グリッドラベル
-        private Label CompensationLabel;
-
-        // 補正IN、温度補正グリッド
-        private CompensationGrid CompensationGrid;
-
-        // 入力設定パネル
-        private Panel InputSettingPanel;
-
-        // 出力設定パネル
-        private Panel SettingOutputPanel;
-       
-        // リニア化処理グリッド
-        private LinearizeGrid LinearizeGrid;
-
-        // 動作条件設定グリッド
-        private OperatingConditionGrid OperatingConditionGrid;
-
-        // パルス操作量グリッド
-        private CtrlErrPulseGrid CtrlErrPulseGrid;
-
-        // カスケードグループボックス
-        private GroupBox CascadeBox;
-
         /// <summary>
         /// 判定のために使用する可視状態の制御を行ないます。
         /// </summary>
@@ -391,7 +317,7 @@ namespace MileNix.Windows.Forms
 
             // Only the PMV status alarm type gets the fixed judgment time of 20000; every other
             // kind clears it to null in both the store and the grid.
-            if (alarmKind.Value.ToAlarmType() == AlarmType.PmvStatus)
+            if (alarmKind.Value.ToAlarmType() == AlarmType.LoopErr)
             {
                 alarmJudgmentTime = defaultPmvStatusJudgmentTime;
             }

@@ -70,8 +70,8 @@ namespace MileNix.Windows.Forms
 						.SetDataWith(11, o.Col, param.GetBurnOut(o.CH));
 					this.DispInputCalculation(o.CH);
 				});
-			this.SetInputRangeStyle("InputRangeCH1", CHFlag.CH1, 2);
-			this.SetInputRangeStyle("InputRangeCH2", CHFlag.CH2, 3);
+			this.SetInputRangeStyle("InputRangeCH1", CHFlag.Ch1, 2);
+			this.SetInputRangeStyle("InputRangeCH2", CHFlag.Ch2, 3);
 			var input1 = param.GetInputType(1);
 			// A channel with no stored input type keeps whatever range editor it already had.
 			if (input1.HasValue) {
@@ -94,8 +94,8 @@ namespace MileNix.Windows.Forms
 			var col = ch == 1 ? 2 : 3;
 			// The store is written as well as the grid, so the forced "cannot calculate" value is
 			// what gets saved, not only what is displayed.
-			this.ParameterStore.SetInputCalculation(ch, InputCalculation.Cannot.ToInt32());
-			this.InputGrid.SetDataWith(12, col, InputCalculation.Cannot.ToInt32());
+			this.ParameterStore.SetInputCalculation(ch, InputCalculation.None.ToInt32());
+			this.InputGrid.SetDataWith(12, col, InputCalculation.None.ToInt32());
 		}
 		private void DispSettingOutput(ParameterStore param)
 		{
@@ -107,7 +107,7 @@ namespace MileNix.Windows.Forms
 			// to rows 1 to 3.
 			this.SetSettingOutputScaleAndDecimalPoint(1, "ScaleMax");
 			this.SetSettingOutputScaleAndDecimalPoint(2, "ScaleMin");
-			this.SetSettingOutputUnitStyle(InputRange.Color);
+			this.SetSettingOutputUnitStyle(InputRange.PlusMinus10V);
 		}
 		private void DispSensor(ParameterStore param)
 		{
@@ -273,11 +273,11 @@ namespace MileNix.Windows.Forms
 		{
 			var diFunc = param.GetDIFunctionAssignment(1);
 			if (diFunc.HasValue) {
-				// Drive selection defaults to Local. It becomes RemoteOrLocal only when DI 1 is
-				// assigned LOCAL_OFF, and the result is also written back into the store.
-				var driveSelect = DriveSelection.Local;
-				if (ExtensionOfDIFunction.ToDIFunction(diFunc.Value) == DIFunction.LOCAL_OFF) {
-					driveSelect = DriveSelection.RemoteOrLocal;
+				// Drive selection defaults to Type1. It becomes Type2 only when DI 1 is
+				// assigned RunDPI, and the result is also written back into the store.
+				var driveSelect = DriveSelection.Type1;
+				if (ExtensionOfDIFunction.ToDIFunction(diFunc.Value) == DIFunction.RunDPI) {
+					driveSelect = DriveSelection.Type2;
 				}
 				this.DriveSelectBox.SelectedValue = driveSelect;
 				param.SetProgramExtDrvSelection(driveSelect.ToNullableInt32());
@@ -301,15 +301,15 @@ namespace MileNix.Windows.Forms
 		{
 			// The style key is always "R5", the style of DI row 5.
 			var itemLabel = string.Format("R{0}", 5);
-			// In Local mode, DI rows 1 to 5 are fixed to LOCAL, REMOTE, PRGRUN, HOLD and PROG, and
-			// row 5 is shown as invalid. Otherwise they are set to the _OFF functions, and row 5
+			// In Type1 mode, DI rows 1 to 5 are fixed to Run, Adv, Reset, Fast and None, and
+			// row 5 is shown as invalid. Otherwise they are set to the DPI functions, and row 5
 			// gets no setting and a normal background.
-			if (this.DriveSelectBox.SelectedValue.Equals(DriveSelection.Local)) {
-				this.DIGrid.SetDataWith(1, 1, DIFunction.LOCAL.ToInt32())
-					.SetDataWith(2, 1, DIFunction.REMOTE.ToInt32())
-					.SetDataWith(3, 1, DIFunction.PRGRUN.ToInt32())
-					.SetDataWith(4, 1, DIFunction.HOLD.ToInt32())
-					.SetDataWith(5, 1, DIFunction.PROG.ToInt32());
+			if (this.DriveSelectBox.SelectedValue.Equals(DriveSelection.Type1)) {
+				this.DIGrid.SetDataWith(1, 1, DIFunction.Run.ToInt32())
+					.SetDataWith(2, 1, DIFunction.Adv.ToInt32())
+					.SetDataWith(3, 1, DIFunction.Reset.ToInt32())
+					.SetDataWith(4, 1, DIFunction.Fast.ToInt32())
+					.SetDataWith(5, 1, DIFunction.None.ToInt32());
 				// CellStyleの取得が上手く効かないので、直接書く
 				this.DIGrid.Styles[itemLabel]
 					.SetInvalidBackColorWith()
@@ -318,11 +318,11 @@ namespace MileNix.Windows.Forms
 				// the cell shows the new colour and data map.
 				this.DIGrid.SetCellStyleWith(5, 1, itemLabel);
 			} else {
-				this.DIGrid.SetDataWith(1, 1, DIFunction.LOCAL_OFF.ToInt32())
-					.SetDataWith(2, 1, DIFunction.REMOTE_OFF.ToInt32())
-					.SetDataWith(3, 1, DIFunction.PRGRUN_OFF.ToInt32())
-					.SetDataWith(4, 1, DIFunction.HOLD_OFF.ToInt32())
-					.SetDataWith(5, 1, DIFunction.NoSetting.ToInt32());
+				this.DIGrid.SetDataWith(1, 1, DIFunction.RunDPI.ToInt32())
+					.SetDataWith(2, 1, DIFunction.StopDPI.ToInt32())
+					.SetDataWith(3, 1, DIFunction.ResetDPI.ToInt32())
+					.SetDataWith(4, 1, DIFunction.AdvDPI.ToInt32())
+					.SetDataWith(5, 1, DIFunction.None.ToInt32());
 				this.DIGrid.Styles[itemLabel]
 					.SetBackColorWith(SystemColors.Window)
 					.SetDataMapWith(new MileNix.C1Grid.DataMap.DIFunctionDataMap().BuildWith(this.SelectedDeviceType));

@@ -24,21 +24,21 @@ namespace MileNix.Windows.Forms
             DIGrid.SetCellStyleWith(5, 1, style);
             // The five input function defaults depend on the drive selection. Only row 5 carries
             // the R5 style with its invalid colour and data map.
-            if (DriveSelectBox.SelectedValue.Equals(DriveSelection.DP))
+            if (DriveSelectBox.SelectedValue.Equals(DriveSelection.Type1))
             {
-                DIGrid.SetDataWith(1, 1, DIFunction.Stop.ToInt32())
-                      .SetDataWith(2, 1, DIFunction.Hold.ToInt32())
-                      .SetDataWith(3, 1, DIFunction.Maintain.ToInt32())
-                      .SetDataWith(4, 1, DIFunction.PatternStart.ToInt32())
-                      .SetDataWith(5, 1, DIFunction.EventOut0To7.ToInt32()) ;
+                DIGrid.SetDataWith(1, 1, DIFunction.Run.ToInt32())
+                      .SetDataWith(2, 1, DIFunction.Adv.ToInt32())
+                      .SetDataWith(3, 1, DIFunction.Reset.ToInt32())
+                      .SetDataWith(4, 1, DIFunction.Wait.ToInt32())
+                      .SetDataWith(5, 1, DIFunction.Fast.ToInt32()) ;
             }
             else
             {
-                DIGrid.SetDataWith(1, 1, DIFunction.PIDStage.ToInt32())
-                      .SetDataWith(2, 1, DIFunction.Ready.ToInt32())
-                      .SetDataWith(3, 1, DIFunction.Off.ToInt32())
-                      .SetDataWith(4, 1, DIFunction.PatternStart.ToInt32())
-                      .SetDataWith(5, 1, DIFunction.PatternStartStage.ToInt32());
+                DIGrid.SetDataWith(1, 1, DIFunction.RunDPI.ToInt32())
+                      .SetDataWith(2, 1, DIFunction.StopDPI.ToInt32())
+                      .SetDataWith(3, 1, DIFunction.ResetDPI.ToInt32())
+                      .SetDataWith(4, 1, DIFunction.Wait.ToInt32())
+                      .SetDataWith(5, 1, DIFunction.AdvDPI.ToInt32());
             }
         }
 
@@ -198,8 +198,8 @@ namespace MileNix.Windows.Forms
             TimeUnit timeUnit = this.ParameterStore.GetTimeSetaType().ToTimeUnit();
             // The labels in rows 4 and 3 follow the stored time unit: hour/minute labels for
             // HourPerMin, minute/second labels otherwise.
-            grid.Cols[0].SetCellValueWith(4, timeUnit == TimeUnit.HourPerMin ? Properties.PatternGridRow.TimeHM : Properties.PatternGridRow.TimeMS)
-             .SetCellValueWith(3, timeUnit == TimeUnit.HourPerMin ? Properties.PatternGridRow.GradientM : Properties.PatternGridRow.GradientS);
+            grid.Cols[0].SetCellValueWith(4, timeUnit == TimeUnit.HourMinute ? Properties.PatternGridRow.TimeHM : Properties.PatternGridRow.TimeMS)
+             .SetCellValueWith(3, timeUnit == TimeUnit.HourMinute ? Properties.PatternGridRow.GradientM : Properties.PatternGridRow.GradientS);
 
 
             var type = this.ParameterStore.GetPatternSettingType(patternNum);
@@ -210,6 +210,7 @@ namespace MileNix.Windows.Forms
             //ステップ
             Sequence.ForEach(Enumerable.Range(1, (int)steps).Select(o => new { Num = o, Col = 1 + o }), te =>
             {
+                DispStepData(patternNum, param, te.Num, patternSettingType, timeUnit);
             });
 
 
@@ -361,8 +362,8 @@ namespace MileNix.Windows.Forms
 
 
             TimeUnit timeUnit = this.ParameterStore.GetTimeSetaType().ToTimeUnit();
-            grid.Cols[0].SetCellValueWith(4, timeUnit == TimeUnit.HourPerMin ? Properties.PatternGridRow.TimeHM : Properties.PatternGridRow.TimeMS)
-             .SetCellValueWith(3, timeUnit == TimeUnit.HourPerMin ? Properties.PatternGridRow.GradientM : Properties.PatternGridRow.GradientS);
+            grid.Cols[0].SetCellValueWith(4, timeUnit == TimeUnit.HourMinute ? Properties.PatternGridRow.TimeHM : Properties.PatternGridRow.TimeMS)
+             .SetCellValueWith(3, timeUnit == TimeUnit.HourMinute ? Properties.PatternGridRow.GradientM : Properties.PatternGridRow.GradientS);
 
             //ステップが0の場合は抜ける
             if (step <= 0) { return; }
@@ -372,9 +373,18 @@ namespace MileNix.Windows.Forms
             // setting type, because a null value throws.
             var s = this.ParameterStore.GetPatternSettingType(patternNum).Value.ToPatternSettingType();
 
+            DispStepData(patternNum, param, step, s, timeUnit);
+        }
+
+        /// <summary>
+        /// 1 ステップ分の列を表示する
+        /// </summary>
+        private void DispStepData(int patternNum, ParameterStore param, int? step, PatternSettingType s, TimeUnit timeUnit)
+        {
+            var grid = this.ProgramPatternTabControl.Pattern.PatternFlexGrid;
             //表示
             var col = 1 + step.Value;
-            // Only the column of the last used step is refreshed: step 3 writes column 4. By
+            // Only the column of the given step is refreshed: step 3 writes column 4. By
             // default row 2 holds the SV and row 3 is cleared.
             grid.SetData(2, col, param.GetPlotSv(patternNum, step.Value));
             grid.SetData(3, col, null);

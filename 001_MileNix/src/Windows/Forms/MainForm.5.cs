@@ -108,7 +108,7 @@ namespace MileNix.Windows.Forms
 
             this.Cursor = Cursors.WaitCursor;
             // This lets the wait cursor appear before the long reset work starts.
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
 
             // When loading from a file the data comes from the file, so the stores are not reset
             // to initial values.
@@ -150,7 +150,7 @@ namespace MileNix.Windows.Forms
             }
 
             // イベント解除
-            var patternGrid = ProgramPatternTabControl.Pattern.PatternFlexGrid as C1FlexGridBase;
+            var patternGrid = ProgramPatternTabControl.Pattern.PatternFlexGrid as C1FlexGrid;
             var patternNameBox = ProgramPatternTabControl.Pattern.PatternNameTextBox;
             var contextMenu = ProgramPatternTabControl.Pattern.OperateStepContextMenuStrip;
             // Handlers are detached while the pattern is redrawn, so that filling the grid and
@@ -348,14 +348,14 @@ namespace MileNix.Windows.Forms
             SetChangedPatternTimeData(timeUnit);
 
             //単位変更(制御条件設定-時間設定)
-            TimeUnitLabel.Text = timeUnit == TimeUnit.HM ? TimeUnitNotation.HM : TimeUnitNotation.MS;
+            TimeUnitLabel.Text = timeUnit == TimeUnit.HourMinute ? TimeUnitNotation.HM : TimeUnitNotation.MS;
 
             //単位変更(制御条件設定-アラムチェンジ)
-            CompensationGrid.Rows[0].SetCellValueWith(2, timeUnit == TimeUnit.HM ? CompensationGridCol.AlarmHM : CompensationGridCol.AlarmMS);
+            CompensationGrid.Rows[0].SetCellValueWith(2, timeUnit == TimeUnit.HourMinute ? CompensationGridCol.AlarmHM : CompensationGridCol.AlarmMS);
 
             //単位変更(プログラムパターン詳細設定-制御途中経過時間、傾斜値)
-            ProgramPatternTabControl.Pattern.PatternFlexGrid.Cols[0].SetCellValueWith(4, timeUnit == TimeUnit.HM ? PatternGridRow.TimeHM : PatternGridRow.TimeMS)
-                                                                    .SetCellValueWith(3, timeUnit == TimeUnit.HM ? PatternGridRow.GradientM : PatternGridRow.GradientS);
+            ProgramPatternTabControl.Pattern.PatternFlexGrid.Cols[0].SetCellValueWith(4, timeUnit == TimeUnit.HourMinute ? PatternGridRow.TimeHM : PatternGridRow.TimeMS)
+                                                                    .SetCellValueWith(3, timeUnit == TimeUnit.HourMinute ? PatternGridRow.GradientM : PatternGridRow.GradientS);
         }
 
         /// <summary>

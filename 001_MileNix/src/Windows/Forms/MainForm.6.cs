@@ -3,9 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using MileNix.C1Grid;
-using MileNix.Definition;
 using MileNix.Linq;
-using SpreadsheetGear;
 
 namespace MileNix.Windows.Forms
 {

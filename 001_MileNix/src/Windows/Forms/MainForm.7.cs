@@ -688,9 +688,9 @@ namespace MileNix.Windows.Forms
             HCCascadeGrid.Styles["ConstB"].SetBackColorWith(SystemColors.Window);
             HCCascadeGrid.Styles["ConstC"].SetBackColorWith(SystemColors.Window);
 
-            // The constants do not apply when the primary output goes to Min, so they are greyed
+            // The constants do not apply when the primary output is Off, so they are greyed
             // out.
-            if (sel.Value.ToCascadeOutputDest() == CascadeOutputDest.Min) {
+            if (sel.Value.ToCascadeOutputDest() == CascadeOutputDest.Off) {
 
                 HCCascadeGrid.Styles["ConstA"].SetInvalidBackColorWith();
                 HCCascadeGrid.Styles["ConstB"].SetInvalidBackColorWith();

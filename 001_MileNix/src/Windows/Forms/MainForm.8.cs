@@ -3,8 +3,6 @@ using MileNix.C1Grid;
 using MileNix.C1Grid.DataMap;
 using MileNix.Linq;
 using MileNix.Windows.Forms;
-using MileNix.Windows.Forms.ToolStrip;
-using SpreadsheetGear;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,8 +19,8 @@ namespace MileNix.Windows.Forms
             // overwrites it with the context's RJ, which may be null.
             if (!this.ParameterStore.GetRJ(ch).HasValue)
             {
-                this.ParameterStore.SetRJ(ch, ExtensionOfRJ.ToInt32(RJ.Internal));
-                InputGrid.SetDataWith(2, col, ExtensionOfRJ.ToInt32(RJ.Internal));
+                this.ParameterStore.SetRJ(ch, ExtensionOfRJ.ToInt32(RJ.Int));
+                InputGrid.SetDataWith(2, col, ExtensionOfRJ.ToInt32(RJ.Int));
             }
             if (!IsInputRangeThermocouple(ch))
             {
@@ -48,7 +46,7 @@ namespace MileNix.Windows.Forms
             // on DP1000G a linear range takes the unit from the context.
             if (ExtensionOfInputRange.IsUnitFixedK(inputRange))
             {
-                unitValue = ExtensionOfUnit.ToInt32(Unit.kelvin);
+                unitValue = ExtensionOfUnit.ToInt32(Unit.K);
             }
             if (ExtensionOfDeviceType.IsDP1000GSeries(SelectedDeviceType)
                 && !IsInputRangeOtherThanLinearRange(ch))
@@ -306,7 +304,7 @@ namespace MileNix.Windows.Forms
             {
                 unitValue = ExtensionOfUnit.ToInt32(Unit.Celsius);
             }
-            if (ExtensionOfUnit.ToUnit(unitValue.Value) == Unit.kelvin)
+            if (ExtensionOfUnit.ToUnit(unitValue.Value) == Unit.K)
             {
                 return value + 273f;
             }

@@ -441,19 +441,19 @@ namespace MileNix.Windows.Forms {
 		/// DP3000XP系、DP6000XP系、Batch-DP-2000の無効を保存しておく
 		/// </summary>
 		private void StoreInvalidOfOtherDP2000G() {
-			// Under failsafe drive, inputs 1 to 5 get the first function set; otherwise they get
-			// the "2" variants, and input 5 is set to None.
-			if (this.DriveSelectBox.SelectedValue.Equals(DriveSelection.Failsafe)) {
-				this.ParameterStore.SetDIFunctionAssignment(1, DIFunction.PeakHoldReset.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(2, DIFunction.ComAreaHoldReset.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(3, DIFunction.ProgramRun.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(4, DIFunction.AlarmReset.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(5, DIFunction.TuningOperation.ToInt32());
+			// Under Type1 drive, inputs 1 to 5 get the level functions; otherwise they get
+			// the DPI variants, and input 5 is set to None.
+			if (this.DriveSelectBox.SelectedValue.Equals(DriveSelection.Type1)) {
+				this.ParameterStore.SetDIFunctionAssignment(1, DIFunction.Run.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(2, DIFunction.Adv.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(3, DIFunction.Reset.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(4, DIFunction.Fast.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(5, DIFunction.None.ToInt32());
 			} else {
-				this.ParameterStore.SetDIFunctionAssignment(1, DIFunction.PeakHoldReset2.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(2, DIFunction.ComAreaHoldReset2.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(3, DIFunction.ProgramRun2.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(4, DIFunction.AlarmReset2.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(1, DIFunction.RunDPI.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(2, DIFunction.StopDPI.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(3, DIFunction.ResetDPI.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(4, DIFunction.AdvDPI.ToInt32());
 				this.ParameterStore.SetDIFunctionAssignment(5, DIFunction.None.ToInt32());
 			}
 		}
@@ -461,20 +461,20 @@ namespace MileNix.Windows.Forms {
 		/// DP2000G系、DP6000系(DP7000XGA)、DP7000G系、DP※(DPF)
 		/// </summary>
 		private void StoreInvalidOfDP2000G() {
-			// Under failsafe drive, inputs 1 to 5 get the first function set. Both branches put
-			// TuningStart on input 4.
-			if (this.DriveSelectBox.SelectedValue.Equals(DriveSelection.Failsafe)) {
-				this.ParameterStore.SetDIFunctionAssignment(1, DIFunction.PeakHoldReset.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(2, DIFunction.ComAreaHoldReset.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(3, DIFunction.ProgramRun.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(4, DIFunction.TuningStart.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(5, DIFunction.TuningOperation.ToInt32());
+			// Under Type1 drive, inputs 1 to 5 get the level functions. Both branches put
+			// Wait on input 4.
+			if (this.DriveSelectBox.SelectedValue.Equals(DriveSelection.Type1)) {
+				this.ParameterStore.SetDIFunctionAssignment(1, DIFunction.Run.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(2, DIFunction.Adv.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(3, DIFunction.Reset.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(4, DIFunction.Wait.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(5, DIFunction.Fast.ToInt32());
 			} else {
-				this.ParameterStore.SetDIFunctionAssignment(1, DIFunction.PeakHoldReset2.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(2, DIFunction.ComAreaHoldReset2.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(3, DIFunction.ProgramRun2.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(4, DIFunction.TuningStart.ToInt32());
-				this.ParameterStore.SetDIFunctionAssignment(5, DIFunction.AlarmReset2.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(1, DIFunction.RunDPI.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(2, DIFunction.StopDPI.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(3, DIFunction.ResetDPI.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(4, DIFunction.Wait.ToInt32());
+				this.ParameterStore.SetDIFunctionAssignment(5, DIFunction.AdvDPI.ToInt32());
 			}
 		}
 		/// <summary>
@@ -553,11 +553,11 @@ namespace MileNix.Windows.Forms {
 		/// </summary>
 		/// <param name="ch">チャンネル</param>
 		private void SwichDisplayLinearizeVolt(Int32 ch) {
-			// With no stored input type, channel 1's 1–5 V range is assumed, so the header shows
+			// With no stored input type, channel 1's ±5 V user range is assumed, so the header shows
 			// voltage.
-			Int32? input = this.ParameterStore.GetInputType(ch) ?? InputRange.Ch1_1to5V.ToInt32();
-			// Only the 4–20 mA ranges show the current header; every other range shows voltage.
-			String nowInputRange = input.Value.ToInputRange() == InputRange.Ch1_4to20mA || input.Value.ToInputRange() == InputRange.Ch2_4to20mA ?
+			Int32? input = this.ParameterStore.GetInputType(ch) ?? InputRange.PlusMinus5VUSER1.ToInt32();
+			// Only the 0–20 mA user ranges show the current header; every other range shows voltage.
+			String nowInputRange = input.Value.ToInputRange() == InputRange.Zero20mAUSER1 || input.Value.ToInputRange() == InputRange.Zero20mAUSER2 ?
 				Properties.LinearizeGridCol.Current : Properties.LinearizeGridCol.Voltage;
 			Int32 col = ch == 1 ? 1 : 3;
 			this.LinearizeGrid.SetDataWith(1, col, nowInputRange);

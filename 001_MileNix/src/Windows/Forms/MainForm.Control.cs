@@ -4,7 +4,6 @@ namespace MileNix.Windows.Forms
     using MileNix.C1Grid;
     using MileNix.IO;
     using MileNix.Linq;
-    using MileNix.Pattern;
     using MileNix.Properties;
     using System.Drawing;
     using System.Linq;
@@ -13,43 +12,6 @@ namespace MileNix.Windows.Forms
 
     partial class MainForm
     {
-        #region ControlParameter Controls
-
-        private TextBox ControlParameterNameBox;
-        private PIDGrid PidGrid;
-        private ATGrid ATGrid;
-        private AlarmGrid AlarmGrid;
-        private OutputGrid OutputGrid;
-        private TimeSignalGrid TimeSignalGrid;
-        private HCCascadeGrid HCCascadeGrid;
-        private InputGrid InputGrid;
-        private MassFlowGrid MassFlowGrid;
-        private TransmissionGrid TransmissionGrid;
-        private DIGrid DIGrid;
-        private DOGrid DOGrid;
-        private NumericUpDown GapBox;
-        private ComboBox FastBox;
-        private ComboBox DriveSelectBox;
-        private ComboBox OutputMethodBox;
-
-        #endregion
-
-        #region Pattern Controls
-
-        private Chart PatternChart;
-
-        #endregion
-
-        private ComboBox TimeDisplaySystemBox;
-        private CHSwitchGrid CHSwitchGrid;
-        private SensorGrid SensorGrid;
-        private CompensationGrid CompensationGrid;
-        private SettingOutputGrid SettingOutputGrid;
-        private PatternTabControl ProgramPatternTabControl;
-        private LinearizeGrid LinearizeGrid;
-        private OperatingConditionGrid OperatingConditionGrid;
-        private CtrlErrPulseGrid CtrlErrPulseGrid;
-
         /// <summary>
         /// Every grid gets its rows and columns laid out before any style, editor or event is
         /// attached, because later setup code looks cells and columns up by key. The order among

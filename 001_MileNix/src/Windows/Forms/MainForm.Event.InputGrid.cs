@@ -330,7 +330,7 @@ namespace MileNix.Windows.Forms
         }
         /// <summary>
         /// On DP2000G, this returns false when exactly one channel is non-linear, meaning the
-        /// channels' unit kinds differ. Callers then fall back to the PtxGeneral unit list.
+        /// channels' unit kinds differ. Callers then fall back to the Pt100orm1W3 unit list.
         /// </summary>
         private bool IsDifferentUnitAttributes()
         {
@@ -352,9 +352,9 @@ namespace MileNix.Windows.Forms
         }
         private bool IsInputRangeOtherThanLinearRange(int ch)
         {
-            // A channel with no stored input type is treated as PtxGeneral.
+            // A channel with no stored input type is treated as Pt100orm1W3.
             var inputType = ParameterStore.GetInputType(ch) ??
-                            InputRange.PtxGeneral.ToInt32();
+                            InputRange.Pt100orm1W3.ToInt32();
             if (inputType.ToInputRange().IsOtherThanLinearRange())
             {
                 return true;
@@ -364,7 +364,7 @@ namespace MileNix.Windows.Forms
         private bool IsInputRangeThermocouple(int ch)
         {
             var inputType = ParameterStore.GetInputType(ch) ??
-                            InputRange.PtxGeneral.ToInt32();
+                            InputRange.Pt100orm1W3.ToInt32();
             if (inputType.ToInputRange().IsThermocouple())
             {
                 return true;

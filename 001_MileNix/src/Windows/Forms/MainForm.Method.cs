@@ -132,11 +132,11 @@ namespace MileNix.Windows.Forms
             string dataMapMin = col == 2 ? "ScaleMinCH1" : "ScaleMinCH2";          // Scale Min
 
             InputRange inputRangeTemp = inputRange;
-            // When only one channel is non-linear, the unit list is built from PtxGeneral rather
+            // When only one channel is non-linear, the unit list is built from Pt100orm1W3 rather
             // than the selected range.
             if (!IsDifferentUnitAttributes())
             {
-                inputRangeTemp = InputRange.PtxGeneral;
+                inputRangeTemp = InputRange.Pt100orm1W3;
             }
             SetUnitStyle(inputRangeTemp, col, dataMapUnit);
             SetRangeAndDecimalPoint(context, 4, col, dataMapSpan);

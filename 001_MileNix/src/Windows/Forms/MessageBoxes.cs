@@ -4,10 +4,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using MileNix.Common.C1;
 using MileNix.Linq;
 using MileNix.Properties;
-using MileNix.Common;
 
 namespace MileNix.Windows.Forms
 {

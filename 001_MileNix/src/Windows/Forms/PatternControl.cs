@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SpreadsheetGear;
 using MileNix.C1Grid;
 
 namespace MileNix.Windows.Forms

@@ -69,7 +69,7 @@ namespace MileNix.Windows.Forms
             this.DialogResult = DialogResult.Cancel;
             this.MessageBoxes = new MessageBoxes(Properties.Application.Name);
             this.Paths = new Paths();
-            this.DeviceType = DeviceType.Pattern;
+            this.DeviceType = DeviceType.DP1000G;
             this.Config = new Config();
         }
 

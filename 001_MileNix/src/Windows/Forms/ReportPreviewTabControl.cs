@@ -20,8 +20,9 @@ namespace MileNix.Windows.Forms
 
         public void BuildTabPages(Func<ReportID, ReportGenerator> creator)
         {
-            // NONE gets no tab, so tab indexes line up with the remaining IDs.
-            var ids = Enum<ReportID>.Enumerate().Where(o => o != ReportID.NONE);
+            // NONE and PatternList (printed from its own grid) get no tab, so tab indexes line up
+            // with the remaining IDs.
+            var ids = Enum<ReportID>.Enumerate().Where(o => o != ReportID.NONE && o != ReportID.PatternList);
 
             foreach (var id in ids)
             {

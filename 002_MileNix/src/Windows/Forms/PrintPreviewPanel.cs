@@ -20,7 +20,8 @@ namespace MileNix.Windows.Forms {
         /// </summary>
         public System.Drawing.Printing.PrintDocument Document {
             get { return Preview.Document; }
-            set { Preview.Document = value; }
+            // Mono keeps the pages of the previous document until the preview is invalidated.
+            set { Preview.Document = value; Preview.InvalidatePreview(); }
         }
 
         /// <summary>

@@ -43,9 +43,9 @@ namespace MileNix.Drawing.Print
 
         public static bool IsPattern(this ReportID source)
         {
-            // True for every value except zero and PatternList, including numbers that have no
-            // named member.
-            return source != 0 && source != ReportID.PatternList;
+            // True for every value except zero, PatternList and NONE, including numbers that have
+            // no named member.
+            return source != 0 && source != ReportID.PatternList && source != ReportID.NONE;
         }
     }
 }

@@ -1616,7 +1616,7 @@ namespace MileNix.Drawing.Print
             if(store.IsUsedStep(pattern, step) == false) return string.Empty;
             var value = store.GetTSNo(pattern, step, number);
             if(value == null) return string.Empty;
-            return store.GetTSNo(pattern, step, number).Value.ToTSStringAsPrint();
+            return ((int)store.GetTSNo(pattern, step, number).Value).ToTSStringAsPrint();
         }
         #endregion
         #endregion
