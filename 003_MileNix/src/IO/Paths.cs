@@ -306,7 +306,7 @@ namespace MileNix.IO
         }
 
         /// <summary>
-        /// Picks the control template only for ControlConstantsReport; every other ReportID gets
+        /// Picks the control template only for the Control report; every other ReportID gets
         /// the pattern template. The copy does not overwrite, so it throws if the report file
         /// already exists in ReportTempFolder.
         /// </summary>

@@ -58,11 +58,6 @@ namespace SpreadsheetGear.Drawing.Printing
             base.OnPrintPage(e);
         }
 
-        protected override void OnEndPrint(PrintEventArgs e)
-        {
-            base.OnEndPrint(e);
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing)
