@@ -88,6 +88,11 @@ namespace MileNix
         /// <summary>
         /// Cuts the digits after the given number of decimal places.
         /// </summary>
+        public static double? RoundDown(this double source, int digits)
+        {
+            return ((double?)source).RoundDown(digits);
+        }
+
         public static double? RoundDown(this double? source, int digits)
         {
             if (!source.HasValue)

@@ -126,7 +126,6 @@ namespace C1.Win.C1FlexGrid
                 case Keys.Left:
                 case Keys.Right:
                 case Keys.Return:
-                case Keys.Escape:
                     return true;
             }
             return base.IsInputKey(keyData);

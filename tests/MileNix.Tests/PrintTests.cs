@@ -53,7 +53,7 @@ namespace MileNix.Tests
         {
             using (var dialog = Dialog(true, true, "1-3,7"))
             {
-                Assert.Equal(new[] { ReportID.Control, ReportID.PatternList, (ReportID)1, (ReportID)2, (ReportID)7 }, Reports(dialog));
+                Assert.Equal(new[] { "Control", "PatternList", "Pattern001", "Pattern002", "Pattern007" }, Reports(dialog).Select(o => o.ToString()));
             }
         }
 
