@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Xml;
-using MileNix.Collections.Generic;
 using MileNix.Diagnostics;
 using Xunit;
 
@@ -11,8 +9,6 @@ namespace MileNix.Tests
 {
     public class UtilityTests
     {
-        public class IntTable : CustomSortedList<int, int?> { }
-
         [Fact]
         public void TraceLogGoesToADailyFileUnderTheLogFolder()
         {
@@ -33,28 +29,19 @@ namespace MileNix.Tests
         }
 
         [Fact]
-        public void SortedListRoundTripsThroughXmlWithNullsAndTrailingWhitespace()
+        public void StepInitialFileRoundTripsTheTimeSignalListWithItsNulls()
         {
-            var table = new IntTable();
-            table[3] = 30;
-            table[1] = null;
-            var text = new StringBuilder();
-            using (var writer = XmlWriter.Create(text, new XmlWriterSettings { Indent = true }))
-            {
-                writer.WriteStartElement("Table");
-                table.WriteXml(writer);
-                writer.WriteEndElement();
-            }
+            // The program keeps its step defaults in Setting/StepInitial.xml (MainForm.OnLoad).
+            var data = new StepInitialData().BuildWith();
+            data.Step2Later.TSCollection[2] = null;
+            var path = Path.Combine(Path.GetTempPath(), "MileNix" + Guid.NewGuid().ToString("N"), "StepInitial.xml");
+            XmlFileSerialization.ToXmlFile(data, path, null);
 
-            var back = new IntTable();
-            using (var reader = XmlReader.Create(new StringReader(text.ToString() + "\n  ")))
-            {
-                reader.MoveToContent();
-                back.ReadXml(reader);
-            }
-            Assert.Equal(new[] { 1, 3 }, back.Keys.ToArray());
-            Assert.Null(back[1]);
-            Assert.Equal(30, back[3]);
+            var back = XmlFileSerialization.FromXmlFile<StepInitialData>(null, path, null);
+            Assert.Equal(data.Step1.TSCollection.ToArray(), back.Step1.TSCollection.ToArray());
+            Assert.Equal(data.Step2Later.TSCollection.ToArray(), back.Step2Later.TSCollection.ToArray());
+            Assert.Null(back.Step2Later.TSCollection[2]);
+            Assert.Equal(28, back.Step1.TSCollection.Count);
         }
     }
 }
