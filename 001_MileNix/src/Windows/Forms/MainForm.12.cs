@@ -87,7 +87,7 @@ namespace MileNix.Windows.Forms
 
                 // For rate-based patterns SV is cleared again and the rate is written, so exactly
                 // one of rows 2 and 3 holds a value per step.
-                if (type == PatternSettingType.Rate)
+                if (type == PatternSettingType.StepTimeRate)
                 {
                     grid.SetData(2, o.Col, null);
                     grid.SetData(3, o.Col, param.GetStepRate(patternNum, o.Step));
