@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MileNix.Drawing.Print;
+using MileNix.IO;
+using MileNix.Windows.Forms;
 using Xunit;
 using PrintDialog = MileNix.Windows.Forms.PrintDialog;
 
@@ -14,6 +19,7 @@ namespace MileNix.Tests
     /// EnumerateOutputReport computes from the check boxes and the pattern box (PrintDialog.cs).
     /// Needs an X display (Xvfb) under Mono.
     /// </summary>
+    [Collection("MainForm")]
     public class PrintTests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -90,31 +96,69 @@ namespace MileNix.Tests
             }
         }
 
-        /// <summary>
-        /// Clicks Print: a timer closes the message box the dialog shows and keeps its text (Mono's
-        /// message box keeps it in the field msgbox_text).
-        /// </summary>
+        /// <summary>Clicks Print; the message box it shows is answered (UiDriver).</summary>
         [Fact]
         public void ARangeWithNoUsedPatternGivesItsMessageAndPrintsNothing()
         {
             using (var dialog = Dialog(false, false, "3-6"))
-            using (var timer = new Timer { Interval = 200 })
             {
                 Assert.Empty(Reports(dialog));
-                var shown = new List<string>();
-                timer.Tick += (s, e) =>
-                    {
-                        foreach (var box in Application.OpenForms.Cast<Form>().Where(o => o != dialog).ToList())
-                        {
-                            shown.Add(box.GetType().GetField("msgbox_text", Private)?.GetValue(box) as string ?? box.Text);
-                            box.Close();
-                        }
-                    };
-                timer.Start();
-                Call(dialog, "PrintButton_Click", dialog, EventArgs.Empty);
-                timer.Stop();
+                var shown = UiDriver.WhileAnswering(
+                    box => UiDriver.Close(box, DialogResult.OK),
+                    () => Call(dialog, "PrintButton_Click", dialog, EventArgs.Empty));
 
                 Assert.Equal(new[] { Properties.MessageBoxes.NotUsedPattern }, shown);
+            }
+        }
+
+        /// <summary>
+        /// Print sends Control, 1, 2 and 7 to the default printer (the CUPS queue of README.md)
+        /// and the pattern list after them; Excel writes the same reports and the list into the
+        /// folder. The reports come from the templates in Setting/en.
+        /// </summary>
+        [Fact]
+        public void PrintAndExcelOutputTheChosenReports()
+        {
+            var culture = CultureInfo.CurrentUICulture;
+            CultureInfo.CurrentUICulture = CultureInfo.GetCultureInfo("en");
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "MileNixExport" + Guid.NewGuid().ToString("N")));
+            try
+            {
+                // As File -> Print does before it opens the dialog.
+                var temp = new Paths().ReportTempFolder;
+                temp.Create();
+                temp.EnumerateFiles().ToList().ForEach(o => o.Delete());
+                using (var dialog = UiDriver.Show(Dialog(true, true, "1-3,7")))
+                {
+                    var tabs = Field<ReportPreviewTabControl>(dialog, "PreviewTabControl");
+                    var printed = new List<string>();
+                    foreach (var id in new[] { 0, 1, 2, 3, 7 })
+                    {
+                        // The previews print through their own controller; printing uses the standard one.
+                        ((ReportGenerator)tabs.TabPages[id].Tag).GetDocument().BeginPrint += (s, e) =>
+                            {
+                                if (((PrintDocument)s).PrintController is StandardPrintController)
+                                {
+                                    printed.Add(((PrintDocument)s).DocumentName);
+                                }
+                            };
+                    }
+
+                    var shown = UiDriver.WhileAnswering(box => UiDriver.Close(box, DialogResult.OK), () => Call(dialog, "PrintButton_Click", dialog, EventArgs.Empty));
+                    Assert.Equal(new[] { Properties.MessageBoxes.Printed }, shown);
+                    Assert.Equal(new[] { "Control", "Pattern001", "Pattern002", "Pattern007" }, printed);
+
+                    Field<FolderBrowserDialog>(dialog, "FolderBrowserDialog").SelectedPath = folder.FullName;
+                    shown = UiDriver.WhileAnswering(box => UiDriver.Close(box, DialogResult.OK), () => Call(dialog, "ExcelButton_Click", dialog, EventArgs.Empty));
+                    Assert.Equal(Properties.MessageBoxes.Exported, shown.Last());
+                    Assert.Equal(new[] { "Control.xlsx", "Pattern001.xlsx", "Pattern002.xlsx", "Pattern007.xlsx", "PatternList.xlsx" },
+                                 folder.GetFiles().Select(o => o.Name).OrderBy(o => o, StringComparer.Ordinal));
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentUICulture = culture;
+                folder.Delete(true);
             }
         }
     }

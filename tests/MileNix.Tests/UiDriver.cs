@@ -3,9 +3,19 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace MileNix.Tests
 {
+    /// <summary>
+    /// The tests that drive the main window run alone, after the others: they share the window
+    /// system and Setting/ beside the exe.
+    /// </summary>
+    [CollectionDefinition("MainForm", DisableParallelization = true)]
+    public class MainFormCollection
+    {
+    }
+
     /// <summary>
     /// Drives the program's real forms on the test thread: shows a form and pumps its events, and
     /// answers the modal forms (message boxes, dialogs) that open during an action, so no modal
@@ -60,36 +70,42 @@ namespace MileNix.Tests
 
         /// <summary>
         /// Runs the action while a timer offers every modal form that opens to answer; answer
-        /// returns true when it has closed the form (see <see cref="Close"/>). Returns the texts
-        /// (<see cref="TextOf"/>) of the answered forms in order. An exception in answer closes
-        /// that form with Cancel and is thrown again after the action.
+        /// returns true when it has closed the form (see <see cref="Close"/>), false to be asked
+        /// again later. Returns the texts (<see cref="TextOf"/>) of the answered forms in the order
+        /// they opened. An answer runs after the timer's tick, so one that presses a button which
+        /// opens another modal form (a message) gets that form answered too. An exception in
+        /// answer closes that form with Cancel and is thrown again after the action.
         /// </summary>
         public static List<string> WhileAnswering(Func<Form, bool> answer, Action action)
         {
-            var answered = new List<Form>();
-            var texts = new List<string>();
+            var asked = new List<Form>();
+            var answered = new List<KeyValuePair<Form, string>>();
             Exception error = null;
             using (var timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var form in Application.OpenForms.Cast<Form>().Where(o => o.Modal && !answered.Contains(o)).ToList())
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(o => o.Modal && !asked.Contains(o)).ToList())
                     {
-                        var text = TextOf(form);
-                        try
+                        asked.Add(form);
+                        var entry = new KeyValuePair<Form, string>(form, TextOf(form));
+                        answered.Add(entry);
+                        form.BeginInvoke(new Action(() =>
                         {
-                            if (!answer(form))
+                            try
                             {
-                                continue;
+                                if (!answer(form))
+                                {
+                                    answered.Remove(entry);
+                                    asked.Remove(form);
+                                }
                             }
-                        }
-                        catch (Exception ex)
-                        {
-                            error = error ?? ex;
-                            form.DialogResult = DialogResult.Cancel;
-                        }
-                        answered.Add(form);
-                        texts.Add(text);
+                            catch (Exception ex)
+                            {
+                                error = error ?? ex;
+                                form.DialogResult = DialogResult.Cancel;
+                            }
+                        }));
                     }
                 };
                 timer.Start();
@@ -106,7 +122,7 @@ namespace MileNix.Tests
             {
                 throw new InvalidOperationException("answering a modal form failed", error);
             }
-            return texts;
+            return answered.Select(o => o.Value).ToList();
         }
     }
 }

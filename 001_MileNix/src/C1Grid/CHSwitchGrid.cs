@@ -22,8 +22,8 @@ namespace MileNix.C1Grid
             Rows.Count = 9;
             Rows.Fixed = 1;
 
-            Cols[ColIndex.ItemName].Width = 120;
-            Cols[ColIndex.Value].Width = 120;
+            Cols[ColIndex.ItemName].Width = 130;
+            Cols[ColIndex.Value].Width = 130;
         }
 
         #region セットアップ

@@ -25,7 +25,7 @@ namespace MileNix.C1Grid
             Rows.Fixed = 1;
 
             Cols[ColIndex.ItemName].Width = 30;
-            Sequence.ForEach(Cols.Enumerate().Where(o => o.Index > ColIndex.ItemName), o => o.Width = 100);
+            Sequence.ForEach(Cols.Enumerate().Where(o => o.Index > ColIndex.ItemName), o => o.Width = 110);
         }
 
         #region セットアップ

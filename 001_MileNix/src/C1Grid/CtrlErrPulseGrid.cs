@@ -83,7 +83,8 @@ namespace MileNix.C1Grid
             this.Rows.Count = 9;
             this.Rows.Fixed = 1;
 
-            this.Cols[0].Width = 65;
+            this.Cols[0].Width = 90;
+            this.Cols[1].Width = 95;
 
             this.AllowMerging = AllowMergingEnum.Custom;
             // With Custom merging only these ranges merge. The header cells at row 0, columns

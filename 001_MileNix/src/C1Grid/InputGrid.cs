@@ -117,7 +117,11 @@ namespace MileNix.C1Grid
             this.Rows.Count = 13;
             this.Rows.Fixed = 1;
 
-            this.Cols[0].Width = 60;
+            this.Cols[0].Width = 75;
+            // Wide enough for the item names and range texts of both languages.
+            this.Cols[1].Width = 100;
+            this.Cols[2].Width = 120;
+            this.Cols[3].Width = 120;
 
             this.AllowMerging = AllowMergingEnum.Custom;
             this.AddCustomMargeWith(0, 0, 0, 1);

@@ -24,8 +24,8 @@ namespace MileNix.C1Grid
             // this bound to the new last constant.
             this.Rows.Count = RowIndex.Recovery + 1;  //RowIndex.Recoveryは、最大の値（項目）を使用している。
             this.Rows.Fixed = 1;
-            this.Cols[0].Width = 120;
-            this.Cols[1].Width = 120;
+            this.Cols[0].Width = 130;
+            this.Cols[1].Width = 130;
         }
 
         public static class ColIndex {

@@ -266,6 +266,7 @@ namespace MileNix.C1Grid
             Rows.Fixed = 1;
 
             Cols[ColIndex.Category].Width = 60;
+            Cols[ColIndex.ItemName].Width = 85;
             ExtensionOfColumnCollection.Enumerate(Cols)
                 .Where(o => o.Index > 1)
                 .ForEach(o =>

@@ -105,7 +105,7 @@ namespace MileNix.C1Grid
             Rows.Count = 56;
             Rows.Fixed = 1;
 
-            Cols[0].Width = 120;
+            Cols[0].Width = 130;
             Cols.Enumerate().Where(o => o.Index > 0).ForEach(o =>
             {
                 o.Width = 80;

@@ -76,7 +76,7 @@ namespace MileNix.C1Grid {
             this.Rows.Count = 11;
             this.Rows.Fixed = 2;
             this.Cols[ColIndex.ItemName].Width = 30;
-            this.Cols.Enumerate().Where(o => o.Index > ColIndex.ItemName).ForEach(o => o.Width = 50);
+            this.Cols.Enumerate().Where(o => o.Index > ColIndex.ItemName).ForEach(o => o.Width = 65);
             this.AllowMerging = AllowMergingEnum.Custom;
             // These merges join the item-name header over both fixed rows and each channel caption
             // across its point and value columns.

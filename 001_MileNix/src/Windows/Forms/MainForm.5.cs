@@ -105,6 +105,8 @@ namespace MileNix.Windows.Forms
         {
             SelectedDeviceType = type;
             SelectedDeviceTypeBox.Text = type.GetDisplayText();
+            // Mono fits the hosted text box only when the item's size is set, so it is set to fit the new text.
+            SelectedDeviceTypeBox.Size = SelectedDeviceTypeBox.GetPreferredSize(Size.Empty);
 
             this.Cursor = Cursors.WaitCursor;
             // This lets the wait cursor appear before the long reset work starts.

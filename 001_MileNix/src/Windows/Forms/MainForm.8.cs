@@ -570,13 +570,15 @@ namespace MileNix.Windows.Forms
 
         private void SetSensorPointRange(int col, int ch)
         {
-            // Rows 2–8 carry points 3–9. Each row's minimum is the point above it, so the entered
-            // points can only rise.
+            // Rows 3–9 carry points 2–8 (row r holds point r-1, as in SensorGrid_AfterEdit); their
+            // styles are SensorPoint{ch}3..9 of SensorGrid. Each row's minimum is the point above
+            // it, so the entered points can only rise.
             Enumerable.Range(2, 7)
-            .Select(o => new { Num = o + 1, Row = o })
+            .Select(o => new { Num = o, Row = o + 1 })
             .ForEach(o =>
             {
-                SingleCellEditor cellEditor = (SensorGrid.GetCellStyle(o.Row, col) as CellStyle).Editor as SingleCellEditor;
+                var styleName = string.Format("SensorPoint{0}{1}", ch, o.Row);
+                SingleCellEditor cellEditor = SensorGrid.Styles[styleName].Editor as SingleCellEditor;
                 int decimalPoint = this.ParameterStore.ToDecimalContxt(this.SelectedDeviceType).SensorBiasPoint;
                 cellEditor.SetDecimalPlacesWith(decimalPoint);
 
@@ -584,7 +586,6 @@ namespace MileNix.Windows.Forms
                 var maxValue = GetMaxSensorPoint(ch);
                 cellEditor.SetLimitWith(minValue, maxValue);
 
-                var styleName = string.Format("SensorPoint{0}{1}", ch, o.Num);
                 SensorGrid.Styles[styleName].SetFormatWith(decimalPoint.ToDecimalFormat());
                 SensorGrid.SetCellStyleWith(o.Row, col, styleName);
             });
@@ -639,10 +640,10 @@ namespace MileNix.Windows.Forms
             }
 
             // Walks the later points num+1..8 and raises any point at or below the edited one up
-            // to it, so the bias points stay non-decreasing. Row o shows point o+1. A point with
+            // to it, so the bias points stay non-decreasing. Row o+1 shows point o. A point with
             // no value ends only its own lambda step, so later points are still checked.
             Enumerable.Range(num + 1, 8 - num)
-            .Select(o => new { Num = o + 1, Row = o })
+            .Select(o => new { Num = o, Row = o + 1 })
             .ForEach(o =>
             {
                 var cellValue = this.ParameterStore.GetSensorBiasPoint(o.Num);

@@ -187,6 +187,7 @@ namespace MileNix.Windows.Forms
                 ?? new DeviceTypeConfig();
             SelectedDeviceType = DeviceTypeConfig.Type;
             SelectedDeviceTypeBox.Text = SelectedDeviceType.GetDisplayText();
+            SelectedDeviceTypeBox.Size = SelectedDeviceTypeBox.GetPreferredSize(System.Drawing.Size.Empty);
             Config = XmlFileSerialization.FromXmlFile<Config>(null, Paths.Config.FullName, null) ?? new Config();
             // A missing or unreadable step-initial file yields null here; a default set is then
             // built and written back so later starts read it from disk.

@@ -322,9 +322,11 @@ namespace MileNix.Windows.Forms
                                     return false;
                                 }
 
-                                // Reports that have no document are skipped.
+                                // Reports that have no document are skipped. Mono's preview leaves its
+                                // own controller (with a status window) on the document, so printing
+                                // goes through the standard controller again.
                                 report.GetDocument()
-                                    .DoIf(d => d != null, d => d.Print());
+                                    .DoIf(d => d != null, d => { d.PrintController = new StandardPrintController(); d.Print(); });
                             }
 
                             if (token.IsCancellationRequested)

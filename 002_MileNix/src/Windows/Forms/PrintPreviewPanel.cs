@@ -13,6 +13,9 @@ namespace MileNix.Windows.Forms {
         /// </summary>
         public PrintPreviewPanel() {
             InitializeComponent();
+            // Mono's Zoom stays 0 until the first render (.NET starts at 0.3), and 0 % is outside
+            // the zoom box that shows it.
+            Preview.Zoom = 1.0;
         }
 
         /// <summary>
