@@ -240,5 +240,75 @@ namespace MileNix.Tests
             UiDriver.WhileAnswering(o => UiDriver.Close(o, DialogResult.Yes), form.Close);
             Assert.True(form.IsDisposed || !form.Visible);
         }
+
+        [Fact]
+        public void TheChartShowsTheSvLineAndTheTimeSignalsOfThePattern()
+        {
+            Start(DeviceType.DP1000G);
+            OpenPattern1();
+            var grid = Patterns.Pattern.PatternFlexGrid;
+            Type(grid, SvRow, 2, "100");
+            Type(grid, SvRow, 3, "100");
+            Type(grid, SvRow, 4, "50");
+            form.ParameterStore.SetTSNo(1, 1, 1, 1).SetTSNo(1, 2, 1, 31).SetTSNo(1, 2, 2, 1).SetTSNo(1, 3, 2, 1);
+            Patterns.SelectedIndex = 2;
+            UiDriver.Pump();
+            Patterns.SelectedIndex = 1;
+            UiDriver.Pump();
+
+            var chart = Field<Chart>("PatternChart");
+            Assert.Equal(new[] { 100.0, 100.0, 50.0 }, chart.Series["SV"].Points.Skip(1).Select(o => o.YValues[0]));
+            var ts1 = chart.Series["TS1"].Points;
+            // A new step takes 31 (off) for every signal from the step defaults: its points are empty.
+            Assert.Equal(new[] { false, false, true, true, true, true }, ts1.Select(o => o.IsEmpty));
+            Assert.Equal(new[] { 0.500001, 1.5 }, ts1.Take(2).Select(o => Math.Round(o.XValue, 6)));
+            Assert.Equal(new[] { 2.0, 2.0, 2.0, 2.0 }, chart.Series["TS2"].Points.Where(o => !o.IsEmpty).Select(o => o.YValues[0]));
+        }
+
+        [Fact]
+        public void CopyPatternCopiesTheStepsAfterConfirmation()
+        {
+            Start(DeviceType.DP1000G);
+            OpenPattern1();
+            Type(Patterns.Pattern.PatternFlexGrid, SvRow, 2, "100");
+
+            var shown = UiDriver.WhileAnswering(o =>
+            {
+                if (o is PatternCopyDialog)
+                {
+                    ((NumericUpDown)UiDriver.Controls(o).Single(c => c.Name == "DestBox")).Value = 5;
+                    ((Button)UiDriver.Controls(o).Single(c => c.Name == "OkButton")).PerformClick();
+                    return true;
+                }
+                return UiDriver.Close(o, DialogResult.OK);
+            }, Field<ToolStripMenuItem>("CopyMenu").PerformClick);
+
+            Assert.Contains(Properties.MessageBoxes.CopyCompleted, shown);
+            Assert.Equal(1, form.ParameterStore.GetUsedSteps(5));
+            Assert.Equal(100f, form.ParameterStore.GetStepSv(5, 1));
+        }
+
+        [Fact]
+        public void EnglishFromTheLanguageMenuAsksForARestartAndIsKeptInLanguageXml()
+        {
+            Start(DeviceType.DP1000G);
+
+            var shown = Click(Field<ToolStripMenuItem>("EnglishMenu"), DialogResult.OK);
+
+            Assert.Equal(new[] { Properties.MessageBoxes.RebootRequestByLanguageSelection }, shown);
+            Assert.Equal("en", XmlFileSerialization.FromXmlFile<LanguageConfig>(null, new Paths().LanguageFile.FullName, null).CultureName);
+            Assert.False(Field<ToolStripMenuItem>("JapaneseMenu").Checked);
+        }
+
+        [Fact]
+        public void VersionShowsTheProgramNameAndVersion()
+        {
+            Start(DeviceType.DP1000G);
+
+            var shown = Click(Field<ToolStripMenuItem>("VersionMenu"), DialogResult.OK);
+
+            Assert.Contains(Properties.Application.Name, shown.Single());
+            Assert.Contains(typeof(MainForm).Assembly.GetName().Version.ToString(3), shown.Single());
+        }
     }
 }
