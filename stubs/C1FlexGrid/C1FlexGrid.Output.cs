@@ -6,10 +6,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
-using System.Text;
-using System.Xml;
+using OfficeOpenXml;
 
 namespace C1.Win.C1FlexGrid
 {
@@ -115,112 +113,28 @@ namespace C1.Win.C1FlexGrid
             FinishEditing(true);
             var rows = Enumerable.Range(0, Rows.Count).Where(r => Rows[r].Visible).ToList();
             var cols = Enumerable.Range(0, Cols.Count).Where(c => Cols[c].Visible).ToList();
-            using (var zip = new ZipArchive(File.Create(fileName), ZipArchiveMode.Create))
+            using (var package = new ExcelPackage())
             {
-                const string rels = "http://schemas.openxmlformats.org/package/2006/relationships";
-                const string docRel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
-                const string main = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
-                const string ct = "application/vnd.openxmlformats-officedocument.spreadsheetml.";
-                WritePart(zip, "[Content_Types].xml", w =>
+                var sheet = package.Workbook.Worksheets.Add(string.IsNullOrEmpty(Name) ? "Sheet1" : Name);
+                for (int k = 0; k < cols.Count; k++)
                 {
-                    w.WriteStartElement("Types", "http://schemas.openxmlformats.org/package/2006/content-types");
-                    WriteEmpty(w, "Default", "Extension", "rels", "ContentType", "application/vnd.openxmlformats-package.relationships+xml");
-                    WriteEmpty(w, "Default", "Extension", "xml", "ContentType", "application/xml");
-                    WriteEmpty(w, "Override", "PartName", "/xl/workbook.xml", "ContentType", ct + "sheet.main+xml");
-                    WriteEmpty(w, "Override", "PartName", "/xl/worksheets/sheet1.xml", "ContentType", ct + "worksheet+xml");
-                });
-                WritePart(zip, "_rels/.rels", w =>
+                    sheet.Column(k + 1).Width = Cols[cols[k]].Width / 7.0;
+                }
+                for (int i = 0; i < rows.Count; i++)
                 {
-                    w.WriteStartElement("Relationships", rels);
-                    WriteEmpty(w, "Relationship", "Id", "rId1", "Type", docRel + "/officeDocument", "Target", "xl/workbook.xml");
-                });
-                WritePart(zip, "xl/_rels/workbook.xml.rels", w =>
-                {
-                    w.WriteStartElement("Relationships", rels);
-                    WriteEmpty(w, "Relationship", "Id", "rId1", "Type", docRel + "/worksheet", "Target", "worksheets/sheet1.xml");
-                });
-                WritePart(zip, "xl/workbook.xml", w =>
-                {
-                    w.WriteStartElement("workbook", main);
-                    w.WriteAttributeString("xmlns", "r", null, docRel);
-                    w.WriteStartElement("sheets");
-                    w.WriteStartElement("sheet");
-                    w.WriteAttributeString("name", string.IsNullOrEmpty(Name) ? "Sheet1" : Name);
-                    w.WriteAttributeString("sheetId", "1");
-                    w.WriteAttributeString("id", docRel, "rId1");
-                });
-                WritePart(zip, "xl/worksheets/sheet1.xml", w =>
-                {
-                    w.WriteStartElement("worksheet", main);
-                    if (cols.Count > 0)
+                    for (int k = 0; k < cols.Count; k++)
                     {
-                        w.WriteStartElement("cols");
-                        for (int i = 0; i < cols.Count; i++)
-                        {
-                            var n = (i + 1).ToString();
-                            var width = (Cols[cols[i]].Width / 7.0).ToString("0.##", CultureInfo.InvariantCulture);
-                            WriteEmpty(w, "col", "min", n, "max", n, "width", width, "customWidth", "1");
-                        }
-                        w.WriteEndElement();
+                        var value = GetData(rows[i], cols[k]);
+                        var text = GetDataDisplay(rows[i], cols[k]);
+                        if (value == null || text.Length == 0) continue;
+                        // A plain number stays a number; mapped or formatted cells keep their text.
+                        bool number = CellDataMap(rows[i], cols[k]) == null && string.IsNullOrEmpty(CellFormat(rows[i], cols[k]))
+                            && (value is int || value is float || value is double || value is decimal || value is byte || value is short || value is long);
+                        sheet.Cells[i + 1, k + 1].Value = number ? (object)Convert.ToDouble(value, CultureInfo.InvariantCulture) : text;
                     }
-                    w.WriteStartElement("sheetData");
-                    for (int i = 0; i < rows.Count; i++)
-                    {
-                        w.WriteStartElement("row");
-                        w.WriteAttributeString("r", (i + 1).ToString());
-                        for (int k = 0; k < cols.Count; k++) WriteCell(w, ColumnName(k) + (i + 1), rows[i], cols[k]);
-                        w.WriteEndElement();
-                    }
-                });
+                }
+                package.SaveAs(new FileInfo(fileName));
             }
-        }
-
-        private void WriteCell(XmlWriter w, string reference, int r, int c)
-        {
-            var value = GetData(r, c);
-            var text = GetDataDisplay(r, c);
-            if (value == null || text.Length == 0) return;
-            w.WriteStartElement("c");
-            w.WriteAttributeString("r", reference);
-            bool number = CellDataMap(r, c) == null && string.IsNullOrEmpty(CellFormat(r, c))
-                && (value is int || value is float || value is double || value is decimal || value is byte || value is short || value is long);
-            if (number)
-            {
-                w.WriteElementString("v", Convert.ToString(value, CultureInfo.InvariantCulture));
-            }
-            else
-            {
-                w.WriteAttributeString("t", "inlineStr");
-                w.WriteStartElement("is");
-                w.WriteElementString("t", text);
-                w.WriteEndElement();
-            }
-            w.WriteEndElement();
-        }
-
-        private static string ColumnName(int index)
-        {
-            var name = string.Empty;
-            for (int n = index + 1; n > 0; n = (n - 1) / 26) name = (char)('A' + (n - 1) % 26) + name;
-            return name;
-        }
-
-        private static void WritePart(ZipArchive zip, string name, Action<XmlWriter> write)
-        {
-            using (var stream = zip.CreateEntry(name).Open())
-            using (var w = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
-            {
-                w.WriteStartDocument(true);
-                write(w);
-                w.WriteEndDocument();
-            }
-        }
-
-        private static void WriteEmpty(XmlWriter w, string element, params string[] attributes)
-        {
-            w.WriteStartElement(element);
-            for (int i = 0; i < attributes.Length; i += 2) w.WriteAttributeString(attributes[i], attributes[i + 1]);
-            w.WriteEndElement();
         }
 
         #endregion
