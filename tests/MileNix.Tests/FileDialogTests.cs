@@ -22,15 +22,13 @@ namespace MileNix.Tests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        private readonly Dictionary<string, byte[]> settings;
+        private readonly Action restoreSettings = UiDriver.KeepSettingFiles();
         private readonly bool dataExisted;
         private readonly DirectoryInfo work;
         private readonly MainForm form;
 
         public FileDialogTests()
         {
-            var paths = new Paths();
-            settings = paths.SettingFolder.GetFiles("*.xml").ToDictionary(o => o.FullName, o => File.ReadAllBytes(o.FullName));
             var data = Paths.CodeBase.AppendFolderName("Data");
             dataExisted = data.Exists;
             work = Directory.CreateDirectory(Path.Combine(data.FullName, "Test" + Guid.NewGuid().ToString("N")));
@@ -40,9 +38,7 @@ namespace MileNix.Tests
         public void Dispose()
         {
             form.Dispose();
-            var paths = new Paths();
-            paths.SettingFolder.GetFiles("*.xml").Where(o => !settings.ContainsKey(o.FullName)).ToList().ForEach(o => o.Delete());
-            settings.ToList().ForEach(o => File.WriteAllBytes(o.Key, o.Value));
+            restoreSettings();
             work.Delete(true);
             if (!dataExisted)
             {

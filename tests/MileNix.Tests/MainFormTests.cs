@@ -30,20 +30,13 @@ namespace MileNix.Tests
         /// <summary>Pattern grid: row of the SV.</summary>
         private const int SvRow = 2;
 
-        private readonly Dictionary<string, byte[]> settings;
+        private readonly Action restoreSettings = UiDriver.KeepSettingFiles();
         private MainForm form;
-
-        public MainFormTests()
-        {
-            settings = new Paths().SettingFolder.GetFiles("*.xml").ToDictionary(o => o.FullName, o => File.ReadAllBytes(o.FullName));
-        }
 
         public void Dispose()
         {
             form?.Dispose();
-            var paths = new Paths();
-            paths.SettingFolder.GetFiles("*.xml").Where(o => !settings.ContainsKey(o.FullName)).ToList().ForEach(o => o.Delete());
-            settings.ToList().ForEach(o => File.WriteAllBytes(o.Key, o.Value));
+            restoreSettings();
         }
 
         /// <summary>Starts the program's main window, for the model written to DeviceType.xml first when given.</summary>

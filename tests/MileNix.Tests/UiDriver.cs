@@ -23,6 +23,21 @@ namespace MileNix.Tests
     /// </summary>
     internal static class UiDriver
     {
+        /// <summary>
+        /// Notes Setting/*.xml beside the exe as they are now; the returned action puts them back
+        /// and deletes the ones written since.
+        /// </summary>
+        public static Action KeepSettingFiles()
+        {
+            var folder = new MileNix.IO.Paths().SettingFolder;
+            var kept = folder.GetFiles("*.xml").ToDictionary(o => o.FullName, o => System.IO.File.ReadAllBytes(o.FullName));
+            return () =>
+            {
+                folder.GetFiles("*.xml").Where(o => !kept.ContainsKey(o.FullName)).ToList().ForEach(o => o.Delete());
+                kept.ToList().ForEach(o => System.IO.File.WriteAllBytes(o.Key, o.Value));
+            };
+        }
+
         /// <summary>Shows the form and pumps events, so its Load and Shown have run.</summary>
         public static T Show<T>(T form) where T : Form
         {
