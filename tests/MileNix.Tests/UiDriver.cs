@@ -5,11 +5,14 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
+// Under Mono the window system and libgdiplus are one per process and not safe to use from
+// two test threads at once, so no two tests run at the same time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MileNix.Tests
 {
     /// <summary>
-    /// The tests that drive the main window run alone, after the others: they share the window
-    /// system and Setting/ beside the exe.
+    /// The tests that drive the main window, in one collection: they share Setting/ beside the exe.
     /// </summary>
     [CollectionDefinition("MainForm", DisableParallelization = true)]
     public class MainFormCollection
