@@ -25,6 +25,9 @@ namespace MileNix.Windows.Forms
         private System.Windows.Forms.Label UpdateTimeLabel;
         private System.Windows.Forms.Button OKButton;
 
+        /// <summary>
+        /// AboutBox initialization
+        /// </summary>
         public AboutBox()
         {
             InitializeComponent();
@@ -35,6 +38,12 @@ namespace MileNix.Windows.Forms
             this.UpdateTimeLabel.Text = assembly.GetUpdateTime();
         }
 
+        #region 
+
+        /// <summary>
+        /// Releases the used resources.
+        /// </summary>
+        /// <param name="disposing">==true then disposed managed resources.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -43,6 +52,8 @@ namespace MileNix.Windows.Forms
             }
             base.Dispose(disposing);
         }
+
+        #endregion
 
         /// <summary>
         /// Initialize the components.

@@ -27,6 +27,9 @@ namespace MileNix.Windows.Forms
         private System.Windows.Forms.Button BrowseButton;
         private System.Windows.Forms.FolderBrowserDialog FolderBrowserDialog;
 
+        /// <summary>
+        /// DataFolderSettingDialog initialization
+        /// </summary>
         public DataFolderSettingDialog()
         {
             InitializeComponent();
@@ -38,8 +41,20 @@ namespace MileNix.Windows.Forms
             this.MessageBoxes = new MessageBoxes(Properties.Application.Name);
         }
 
+        #region private
+
+        /// <summary>
+        /// ダイアログボックスで表示するメッセージ
+        /// </summary>
         private MessageBoxes MessageBoxes { get; set; }
 
+        #endregion
+
+        #region form event
+
+        /// <summary>
+        /// Event of Browsebutton clicked.
+        /// </summary>
         private void BrowseButton_Click(object sender, EventArgs e)
         {
             this.FolderBrowserDialog.SelectedPath = this.FolderBox.Text;
@@ -74,11 +89,22 @@ namespace MileNix.Windows.Forms
             this.Close();
         }
 
+        /// <summary>
+        /// Event of Cancelbutton clicked.
+        /// </summary>
         private void CancellationButton_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
+        #endregion
+
+        #region 
+
+        /// <summary>
+        /// Releases the used resources.
+        /// </summary>
+        /// <param name="disposing">==true then disposed managed resources.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -87,6 +113,8 @@ namespace MileNix.Windows.Forms
             }
             base.Dispose(disposing);
         }
+
+        #endregion
 
         /// <summary>
         /// Initialize the components.

@@ -29,6 +29,9 @@ namespace MileNix.Windows.Forms
         private System.Windows.Forms.TreeView SelectView;
         private System.Windows.Forms.Label SelectLabel;
 
+        /// <summary>
+        /// ReadPatternDialog initialization
+        /// </summary>
         public ReadPatternDialog()
         {
             InitializeComponent();
@@ -53,12 +56,30 @@ namespace MileNix.Windows.Forms
         /// </summary>
         public string FolderPath { get; private set; }
 
+        #region private
+
+        /// <summary>
+        /// ダイアログボックスで表示するメッセージ
+        /// </summary>
         private MessageBoxes MessageBoxes { get; set; }
 
+        /// <summary>
+        /// 操作ごとのノード作成
+        /// </summary>
         private PatternFileNodeBuilder NodeBuilder { get; set; }
 
+        /// <summary>
+        /// パスの管理
+        /// </summary>
         private Paths Paths { get; set; }
 
+        #endregion
+
+        #region dialog event override
+
+        /// <summary>
+        /// The processing being performed at the time of first display of the form.
+        /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
@@ -67,12 +88,21 @@ namespace MileNix.Windows.Forms
             this.Cursor = Cursors.Default;
         }
 
+        #endregion
+
+        #region form event
+
         /// <summary>
         /// The pattern files are read from the PAT folder of the chosen folder.
         /// </summary>
         private void OpenButton_Click(object sender, EventArgs e)
         {
-            var folder = this.SelectView.SelectedNode?.Tag as DirectoryInfo;
+            if (this.SelectView.SelectedNode.IsNull())
+            {
+                MessageBoxes.ShowFolderSelectionRequest(this);
+                return;
+            }
+            var folder = this.SelectView.SelectedNode.Tag as DirectoryInfo;
             if (folder.IsNull())
             {
                 MessageBoxes.ShowFolderSelectionRequest(this);
@@ -89,16 +119,31 @@ namespace MileNix.Windows.Forms
             this.Close();
         }
 
-        private void SelectView_AfterSelect(object sender, TreeViewEventArgs e)
-        {
-            FolderBox.Text = e.Node.Text;
-        }
-
+        /// <summary>
+        /// Event of Cancelbutton clicked.
+        /// </summary>
         private void CancellationButton_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
+        #endregion
+
+        #region private method
+
+        private void SelectView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            FolderBox.Text = e.Node.Text;
+        }
+
+        #endregion
+
+        #region 
+
+        /// <summary>
+        /// Releases the used resources.
+        /// </summary>
+        /// <param name="disposing">==true then disposed managed resources.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -107,6 +152,8 @@ namespace MileNix.Windows.Forms
             }
             base.Dispose(disposing);
         }
+
+        #endregion
 
         /// <summary>
         /// Initialize the components.

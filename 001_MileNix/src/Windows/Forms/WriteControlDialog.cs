@@ -58,12 +58,30 @@ namespace MileNix.Windows.Forms
         /// </summary>
         public string FilePath { get; private set; }
 
+        #region private
+
+        /// <summary>
+        /// ダイアログボックスで表示するメッセージ
+        /// </summary>
         private MessageBoxes MessageBoxes { get; set; }
 
+        /// <summary>
+        /// 操作ごとのノード作成
+        /// </summary>
         private ControlFileNodeBuilder NodeBuilder { get; set; }
 
+        /// <summary>
+        /// パスの管理
+        /// </summary>
         private Paths Paths { get; set; }
 
+        #endregion
+
+        #region dialog event override
+
+        /// <summary>
+        /// The processing being performed at the time of first display of the form.
+        /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
@@ -72,6 +90,10 @@ namespace MileNix.Windows.Forms
             this.Cursor = Cursors.Default;
         }
 
+        #endregion
+
+        #region form event
+
         /// <summary>
         /// The file goes into the SET folder of the chosen folder; a chosen file is overwritten
         /// in its own folder. The extension of the model is added to the typed name.
@@ -79,8 +101,17 @@ namespace MileNix.Windows.Forms
         private void SaveButton_Click(object sender, EventArgs e)
         {
             var node = this.SelectView.SelectedNode;
-            var folder = node.IsNull() ? null
-                : (node.Tag as DirectoryInfo) ?? (node.Tag as FileMetaInfo)?.FilePath.Directory;
+            if (node.IsNull())
+            {
+                MessageBoxes.ShowFolderOrFileSelectionRequest(this);
+                return;
+            }
+            var folder = node.Tag as DirectoryInfo;
+            var info = node.Tag as FileMetaInfo;
+            if (info.NotNull())
+            {
+                folder = info.FilePath.Directory;
+            }
             if (folder.IsNull())
             {
                 MessageBoxes.ShowFolderOrFileSelectionRequest(this);
@@ -103,10 +134,17 @@ namespace MileNix.Windows.Forms
             this.Close();
         }
 
+        /// <summary>
+        /// Event of Cancelbutton clicked.
+        /// </summary>
         private void CancellationButton_Click(object sender, EventArgs e)
         {
             this.Close();
         }
+
+        #endregion
+
+        #region private method
 
         private void SelectView_AfterSelect(object sender, TreeViewEventArgs e)
         {
@@ -124,6 +162,14 @@ namespace MileNix.Windows.Forms
             }
         }
 
+        #endregion
+
+        #region 
+
+        /// <summary>
+        /// Releases the used resources.
+        /// </summary>
+        /// <param name="disposing">==true then disposed managed resources.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -132,6 +178,8 @@ namespace MileNix.Windows.Forms
             }
             base.Dispose(disposing);
         }
+
+        #endregion
 
         /// <summary>
         /// Initialize the components.

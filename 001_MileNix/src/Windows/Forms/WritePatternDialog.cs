@@ -31,6 +31,9 @@ namespace MileNix.Windows.Forms
         private System.Windows.Forms.TextBox FileBox;
         private System.Windows.Forms.Label FileLabel;
 
+        /// <summary>
+        /// WritePatternDialog initialization
+        /// </summary>
         public WritePatternDialog()
         {
             InitializeComponent();
@@ -55,12 +58,30 @@ namespace MileNix.Windows.Forms
         /// </summary>
         public string FolderPath { get; private set; }
 
+        #region private
+
+        /// <summary>
+        /// ダイアログボックスで表示するメッセージ
+        /// </summary>
         private MessageBoxes MessageBoxes { get; set; }
 
+        /// <summary>
+        /// 操作ごとのノード作成
+        /// </summary>
         private PatternFileNodeBuilder NodeBuilder { get; set; }
 
+        /// <summary>
+        /// パスの管理
+        /// </summary>
         private Paths Paths { get; set; }
 
+        #endregion
+
+        #region dialog event override
+
+        /// <summary>
+        /// The processing being performed at the time of first display of the form.
+        /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
@@ -69,13 +90,22 @@ namespace MileNix.Windows.Forms
             this.Cursor = Cursors.Default;
         }
 
+        #endregion
+
+        #region form event
+
         /// <summary>
         /// The files go into the PAT folder of a setting folder: the chosen one, or a new one of
         /// the typed name under it. The data folder itself is no setting folder.
         /// </summary>
         private void SaveButton_Click(object sender, EventArgs e)
         {
-            var folder = this.SelectView.SelectedNode?.Tag as DirectoryInfo;
+            if (this.SelectView.SelectedNode.IsNull())
+            {
+                MessageBoxes.ShowFolderSelectionRequest(this);
+                return;
+            }
+            var folder = this.SelectView.SelectedNode.Tag as DirectoryInfo;
             if (folder.IsNull())
             {
                 MessageBoxes.ShowFolderSelectionRequest(this);
@@ -111,16 +141,31 @@ namespace MileNix.Windows.Forms
             this.Close();
         }
 
-        private void SelectView_AfterSelect(object sender, TreeViewEventArgs e)
-        {
-            FolderBox.Text = e.Node.Text;
-        }
-
+        /// <summary>
+        /// Event of Cancelbutton clicked.
+        /// </summary>
         private void CancellationButton_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
+        #endregion
+
+        #region private method
+
+        private void SelectView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            FolderBox.Text = e.Node.Text;
+        }
+
+        #endregion
+
+        #region 
+
+        /// <summary>
+        /// Releases the used resources.
+        /// </summary>
+        /// <param name="disposing">==true then disposed managed resources.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -129,6 +174,8 @@ namespace MileNix.Windows.Forms
             }
             base.Dispose(disposing);
         }
+
+        #endregion
 
         /// <summary>
         /// Initialize the components.
