@@ -1180,7 +1180,8 @@ namespace MileNix
         }
 
         /// <summary>
-        /// Applies the dead-band rule to all 8 setting values of all 8 levels, which is 64 slots.
+        /// Applies the dead-band rule to all 8 setting values of all 8 levels, which is 64 slots,
+        /// except MV alarms: they are in output units and keep one decimal (DecimalContext).
         /// The values are reached through the reflective accessors.
         /// </summary>
         private void ChanteSettingAlarmValueDecimalPoint(Int32 newPoint, Int32 oldPoint)
@@ -1190,7 +1191,7 @@ namespace MileNix
                 o =>
                 {
                     var alarm = (AlarmType?)this.GetAlarmKind(o.Level);
-                    if (alarm == null) { return; }
+                    if (alarm == null || alarm.IsMvMinOrMax()) { return; }
                     var np = alarm.IsPvChangeMinOrMax() ? (newPoint + 2) : (newPoint + 1);
                     np = (4 < np) ? 4 : np;
                     var op = alarm.IsPvChangeMinOrMax() ? (oldPoint + 2) : (oldPoint + 1);

@@ -142,7 +142,7 @@ namespace MileNix
 
             if (timeUnit != TimeUnit.MinuteSecond)
             {
-                // Any unit other than MinSec and None shows hours and minutes, and hours are not
+                // Any unit other than MinuteSecond and None shows hours and minutes, and hours are not
                 // wrapped at 24, so 90000 gives 25:00.
                 return string.Format(format, (int)Math.Truncate(new TimeSpan(0, 0, sec).TotalHours), new TimeSpan(0, 0, sec).Minutes);
             }
@@ -218,7 +218,7 @@ namespace MileNix
                 return (int)time.TotalSeconds;
             }
 
-            // For units other than MinSec this truncates to whole minutes, so 150 gives 2.
+            // For units other than MinuteSecond this truncates to whole minutes, so 150 gives 2.
             return (int)time.TotalMinutes;
         }
     }

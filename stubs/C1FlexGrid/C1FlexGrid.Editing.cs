@@ -21,12 +21,8 @@ namespace C1.Win.C1FlexGrid
         private ComboBox listEditor;
         private readonly List<object> listKeys = new List<object>();
 
-        /// <summary>Raised before a cell is edited, and whenever the current cell changes. Cancel stops the edit.</summary>
-        public event RowColEventHandler BeforeEdit;
         /// <summary>Raised when the edit starts, before the editor shows. Cancel stops the edit.</summary>
         public event RowColEventHandler StartEdit;
-        /// <summary>Raised after an edit stored the new value.</summary>
-        public event RowColEventHandler AfterEdit;
 
         #region Selection
 
@@ -74,7 +70,7 @@ namespace C1.Win.C1FlexGrid
                 colSel = range.HasValue ? range.Value.c2 : c;
                 if (changed && !IsFixed(row, col))
                 {
-                    BeforeEdit?.Invoke(this, new RowColEventArgs(row, col));
+                    OnBeforeEdit(new RowColEventArgs(row, col));
                 }
             }
             ShowCell(r, c);
@@ -253,7 +249,7 @@ namespace C1.Win.C1FlexGrid
         {
             if (!CanEdit(r, c)) return false;
             var e = new RowColEventArgs(r, c);
-            BeforeEdit?.Invoke(this, e);
+            OnBeforeEdit(e);
             if (e.Cancel) return false;
             e = new RowColEventArgs(r, c);
             StartEdit?.Invoke(this, e);
@@ -264,7 +260,7 @@ namespace C1.Win.C1FlexGrid
         {
             if (!BeginCellEdit(r, c)) return;
             SetData(r, c, !(GetData(r, c) as bool? ?? false));
-            AfterEdit?.Invoke(this, new RowColEventArgs(r, c));
+            OnAfterEdit(new RowColEventArgs(r, c));
         }
 
         /// <summary>Opens the cell's editor: its own editor control, else a list for a DataMap or ComboList, else a text box.</summary>
@@ -404,6 +400,14 @@ namespace C1.Win.C1FlexGrid
             else if (editor is IC1EmbeddedEditor)
             {
                 var embedded = (IC1EmbeddedEditor)editor;
+                // Under Mono an up-down box may take a typed text as its own change, and then its
+                // value doesn't follow the text: the text is set again, as a change of its own.
+                if (editor is UpDownBase)
+                {
+                    var text = editor.Text;
+                    editor.Text = string.Empty;
+                    editor.Text = text;
+                }
                 if (!embedded.C1EditorValueIsValid()) return false;
                 value = embedded.C1EditorGetValue();
             }
@@ -416,7 +420,7 @@ namespace C1.Win.C1FlexGrid
             int r = editRow, c = editCol;
             CloseEditor();
             SetData(r, c, converted);
-            AfterEdit?.Invoke(this, new RowColEventArgs(r, c));
+            OnAfterEdit(new RowColEventArgs(r, c));
             return true;
         }
 
@@ -522,7 +526,7 @@ namespace C1.Win.C1FlexGrid
             object converted;
             if (!TryConvert(value, CellDataType(r, c), out converted) || !BeginCellEdit(r, c)) return;
             SetData(r, c, converted);
-            AfterEdit?.Invoke(this, new RowColEventArgs(r, c));
+            OnAfterEdit(new RowColEventArgs(r, c));
         }
 
         #endregion

@@ -10,9 +10,9 @@ using OfficeOpenXml.Style;
 
 namespace SpreadsheetGear
 {
-    public enum FindLookIn { Formulas = 0, Values = 1 }
-    /// <summary>Whole: the cell text equals the search text; Part: it contains it.</summary>
-    public enum LookAt { Whole = 0, Part = 1 }
+    public enum FindLookIn { Values = 1 }
+    /// <summary>Part: the cell text contains the search text.</summary>
+    public enum LookAt { Part = 1 }
     public enum SearchOrder { ByRows, ByColumns }
     public enum SearchDirection { Next, Previous }
     public enum HAlign { General, Left, Center, Right }
@@ -63,8 +63,8 @@ namespace SpreadsheetGear
         /// <summary>The top-left cell's value; setting it sets every cell, null empties them.</summary>
         object Value { get; set; }
         /// <summary>
-        /// The first cell after <paramref name="after"/> (in the given order and direction, wrapping
-        /// around, the after cell last) whose text matches, or null.
+        /// The first cell after <paramref name="after"/> (by rows, wrapping around, the after cell
+        /// last) whose text contains <paramref name="what"/>, or null.
         /// </summary>
         IRange Find(object what, IRange after, FindLookIn lookIn, LookAt lookAt, SearchOrder searchOrder, SearchDirection searchDirection, bool matchCase);
         IRange MergeArea { get; }
@@ -133,6 +133,8 @@ namespace SpreadsheetGear
 
         public IRange Find(object what, IRange after, FindLookIn lookIn, LookAt lookAt, SearchOrder searchOrder, SearchDirection searchDirection, bool matchCase)
         {
+            // The program searches values only, for a part of the text, by rows, forwards and
+            // matching case: the other choices are not read.
             var text = Convert.ToString(what, CultureInfo.CurrentCulture);
             var used = Sheet.Dimension;
             if (used == null || string.IsNullOrEmpty(text))
@@ -143,52 +145,27 @@ namespace SpreadsheetGear
             if (r1 > r2 || c1 > c2)
                 return null;
 
-            // Cells are numbered in search order: major is the row (by rows) or the column.
-            var byRows = searchOrder == SearchOrder.ByRows;
-            int majorFirst = byRows ? r1 : c1, majorLast = byRows ? r2 : c2;
-            int minorFirst = byRows ? c1 : r1, minorLast = byRows ? c2 : r2;
-            var width = minorLast - minorFirst + 1;
-            var count = (majorLast - majorFirst + 1) * width;
-            var next = searchDirection == SearchDirection.Next;
-
-            // Position of the after cell; one outside the used part is put between its neighbours.
+            // Cells are numbered row by row; an after cell outside the used part is put between its
+            // neighbours.
+            var width = c2 - c1 + 1;
+            var count = (r2 - r1 + 1) * width;
             var start = after ?? this[0, 0];
-            int major = byRows ? start.Row : start.Column, minor = byRows ? start.Column : start.Row;
             int position;
-            if (major < majorFirst) position = next ? -1 : count;
-            else if (major > majorLast) position = next ? count - 1 : count;
-            else if (minor < minorFirst) position = (major - majorFirst) * width + (next ? -1 : 0);
-            else if (minor > minorLast) position = (major - majorFirst) * width + (next ? width - 1 : width);
-            else position = (major - majorFirst) * width + (minor - minorFirst);
+            if (start.Row < r1) position = -1;
+            else if (start.Row > r2) position = count - 1;
+            else position = (start.Row - r1) * width + Math.Min(Math.Max(start.Column - c1, -1), width - 1);
 
-            var comparison = matchCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
             for (var step = 1; step <= count; step++) {
-                var p = ((next ? position + step : position - step) % count + count) % count;
-                int a = majorFirst + p / width, b = minorFirst + p % width;
-                int row = byRows ? a : b, column = byRows ? b : a;
-                var cellText = GetSearchText(row, column, lookIn);
-                if (cellText == null)
+                var p = (position + step) % count;
+                int row = r1 + p / width, column = c1 + p % width;
+                var value = Sheet.GetValue(row + 1, column + 1);
+                if (value == null)
                     continue;
-                var match = lookAt == LookAt.Part
-                    ? cellText.IndexOf(text, comparison) >= 0
-                    : string.Equals(cellText, text, comparison);
-                if (match)
+                var cellText = value as string ?? Sheet.Cells[row + 1, column + 1].Text;
+                if (cellText.Contains(text))
                     return new Range(owner, row, column, row, column);
             }
             return null;
-        }
-
-        private string GetSearchText(int row, int column, FindLookIn lookIn)
-        {
-            if (lookIn == FindLookIn.Formulas) {
-                var formula = Sheet.Cells[row + 1, column + 1].Formula;
-                if (!string.IsNullOrEmpty(formula))
-                    return "=" + formula;
-            }
-            var value = Sheet.GetValue(row + 1, column + 1);
-            if (value == null)
-                return null;
-            return value as string ?? Sheet.Cells[row + 1, column + 1].Text;
         }
 
         public IRange MergeArea

@@ -144,6 +144,20 @@ namespace MileNix.Tests
         }
 
         [Fact]
+        public void ANewScaleDecimalPointShiftsTheAlarmValuesButNotThoseOfMvAlarms()
+        {
+            var store = new ParameterStore();
+            store.SetLinearScaleDecimalPoint(1, false)
+                .SetAlarmKind(1, (int)AlarmType.MVMax).SetSettingAlarmValue(1, 1, 105f)
+                .SetAlarmKind(2, (int)AlarmType.DeviationMax).SetSettingAlarmValue(2, 1, 105f);
+
+            store.SetLinearScaleDecimalPoint(2);
+
+            Assert.Equal(105f, store.GetSettingAlarmValue(1, 1));
+            Assert.Equal(10.5f, store.GetSettingAlarmValue(2, 1));
+        }
+
+        [Fact]
         public void MalformedFilesMakeTheReadersThrow()
         {
             var device = DeviceType.DP1000G;

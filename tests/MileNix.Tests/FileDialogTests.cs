@@ -130,12 +130,24 @@ namespace MileNix.Tests
 
             nameBox.Text = "changed";
             form.ParameterStore.SetStepP(1, 1, 45.6f);
-            Click("OpenControlMenu", Answer<ReadControlDialog>(o =>
+            // No to discarding the changed settings: they are saved first, as "kept".
+            var open = Answer<ReadControlDialog>(o =>
             {
                 Select(o, file);
                 Press(o, "OpenButton");
-            }));
+            });
+            var keep = Answer<WriteControlDialog>(o =>
+            {
+                Select(o, work.FullName);
+                Type(o, "FileBox", "kept");
+                Press(o, "SaveButton");
+            });
+            Click("OpenControlMenu", o => UiDriver.TextOf(o) == Properties.MessageBoxes.DiscardSettings ? UiDriver.Close(o, DialogResult.No)
+                : o is WritePatternDialog ? UiDriver.Close(o, DialogResult.Cancel) : o is WriteControlDialog ? keep(o) : open(o));
 
+            var kept = new ParameterStore();
+            new ControlReader().Read(file.Replace("run.", "kept."), kept);
+            Assert.Equal((float?)45.6f, kept.GetStepP(1, 1));
             Assert.Equal("saved", nameBox.Text);
             Assert.Equal("saved", form.ParameterStore.ControlFileInfo.PCSideInfo.SettingName);
             Assert.Equal((float?)12.3f, form.ParameterStore.GetStepP(1, 1));

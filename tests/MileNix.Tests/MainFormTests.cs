@@ -131,6 +131,8 @@ namespace MileNix.Tests
             Assert.Equal(model.GetDisplayText(), Field<ToolStripTextBox>("SelectedDeviceTypeBox").Text);
             Assert.Equal(initial.GetStepP(1, 1), PidGrid[StepP, Pid1]);
             Assert.Equal(initial.GetStepP(1, 1), form.ParameterStore.GetStepP(1, 1));
+            var alarms = Field<AlarmGrid>("AlarmGrid");
+            Assert.All(Enumerable.Range(1, 8), o => Assert.True(alarms.IsWithinRange(new RowColEventArgs(AlarmGrid.RowIndex.Delay, o))));
             OpenPattern1();
             Assert.Equal(initial.GetUsedSteps(1).ToString(), Patterns.Pattern.StepCountTextBox.Text);
         }
@@ -148,6 +150,39 @@ namespace MileNix.Tests
             Paste(PidGrid, StepP, Pid1 + 1, "1000");
             Assert.Equal(initial, PidGrid[StepP, Pid1 + 1]);
             Assert.Equal(initial, form.ParameterStore.GetStepP(1, 2));
+
+            // An emptied cell is out of range as well.
+            PidGrid.Select(StepP, Pid1);
+            Raise(PidGrid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Assert.Equal(50f, PidGrid[StepP, Pid1]);
+            Assert.Equal(50f, form.ParameterStore.GetStepP(1, 1));
+
+            // A list cell keeps an item of its list.
+            var alarms = Field<AlarmGrid>("AlarmGrid");
+            var kinds = alarms.Rows[AlarmGrid.RowIndex.Kind].DataMap;
+            var kind = kinds.Keys.Cast<int>().First(o => o != form.ParameterStore.GetAlarmKind(1));
+            Paste(alarms, AlarmGrid.RowIndex.Kind, 1, (string)kinds[kind]);
+            Assert.Equal(kind, form.ParameterStore.GetAlarmKind(1));
+        }
+
+        [Fact]
+        public void TheRowsOfTheChosenOutputSettingMethodAreTheEditableOnes()
+        {
+            Start(DeviceType.DP1000G);
+            var grid = Field<OutputGrid>("OutputGrid");
+            var store = form.ParameterStore;
+            var limit = store.GetStepOutputLimitUpperLimit(1, 1);
+
+            Field<ComboBox>("OutputMethodBox").SelectedValue = OutputSettingMethod.Scale;
+            Type(grid, OutputGrid.RowIndex.StepMVScaleMax, 2, "90");
+            Type(grid, OutputGrid.RowIndex.StepMVLimitHigh, 2, "90");
+
+            Assert.Equal(90f, store.GetStepOutputScaleUpperLimit(1, 1));
+            Assert.Equal(limit, store.GetStepOutputLimitUpperLimit(1, 1));
+
+            Field<ComboBox>("OutputMethodBox").SelectedValue = OutputSettingMethod.LimitSetting;
+            Type(grid, OutputGrid.RowIndex.StepMVLimitHigh, 2, "90");
+            Assert.Equal(90f, store.GetStepOutputLimitUpperLimit(1, 1));
         }
 
         [Fact]
@@ -182,6 +217,11 @@ namespace MileNix.Tests
             var sv = Field<Chart>("PatternChart").Series["SV"].Points;
             Assert.Equal(steps + 2, sv.Count);
             Assert.Equal(100.0, sv.Last().YValues[0]);
+
+            // The spin box holds the cell's value when the second number is typed.
+            Type(grid, PatternGrid.RowIndex.PID1, steps + 2, "2");
+            Type(grid, PatternGrid.RowIndex.PID1, steps + 2, "3");
+            Assert.Equal((byte)3, store.GetPIDNo1(1, steps + 1));
 
             grid.Select(SvRow, 1);
             ContextMenu(grid, SvRow, steps + 2, PatternControl.MenuName.Insert);

@@ -38,7 +38,7 @@ namespace MileNix.Tests
         private static string TextAt(IWorkbook report, IWorkbook template, string placeholder)
         {
             for (var i = 0; i < template.Sheets.Count; i++) {
-                var cell = ((IWorksheet)template.Sheets[i]).Cells.Find(placeholder, null, FindLookIn.Values, LookAt.Whole, SearchOrder.ByRows, SearchDirection.Next, true);
+                var cell = ((IWorksheet)template.Sheets[i]).FindCells(placeholder).FirstOrDefault(o => o.Text == placeholder);
                 if (cell != null)
                     return ((IWorksheet)report.Sheets[i]).Cells[cell.Row, cell.Column].Text;
             }

@@ -1,6 +1,7 @@
 using C1.Win.C1FlexGrid;
 using MileNix.C1Grid.DataMap;
 using MileNix.Properties;
+using static MileNix.ExtensionOfEnumType;
 using static MileNix.Globalization.ExtensionOfCultureInfo;
 
 namespace MileNix.C1Grid

@@ -90,7 +90,7 @@ namespace MileNix.Windows.Forms
 
             // パターン設定タイプの値が「アイドル時」なら無視(=無効)
             var burnOut = ParameterStore.GetPatternSettingType(patternNum);
-            // A missing setting type is treated like EnableWhenIdle. In both cases no tooltip is
+            // A missing setting type is treated like SV. In both cases no tooltip is
             // shown.
             if (!burnOut.HasValue || burnOut.Value.ToPatternSettingType() == PatternSettingType.SV)
             {

@@ -182,7 +182,7 @@ namespace MileNix.Windows.Forms {
          var timeSettingType = ParameterStore.GetTimeSetaType() ?? 0;
          var unit = timeSettingType.ToTimeUnit();
          var patternSettingType = ParameterStore.GetPatternSettingType(patternNum).ToInt32OrNull();
-         // The easy pattern type gets the simple time editor for both the used and next-step time
+         // The Rate pattern type gets the simple time editor for both the used and next-step time
          // cells; every other type, including an unknown one, gets the step editor.
          if (patternSettingType == PatternSettingType.Rate.ToInt32()) {
             SimpleEditor.TimeUnit = unit;
@@ -207,7 +207,7 @@ namespace MileNix.Windows.Forms {
          // Without a stored setting type no row is locked, including the next-step column.
          if (!patternSettingType.HasValue) return;
 
-         // The easy type locks row 2 in every used step and the next-step column; other types lock
+         // The Rate type locks row 2 in every used step and the next-step column; other types lock
          // row 3 instead.
          var row = 3;
          if (patternSettingType.Value.ToPatternSettingType() == PatternSettingType.Rate) {

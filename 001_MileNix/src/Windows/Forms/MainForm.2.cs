@@ -315,7 +315,7 @@ namespace MileNix.Windows.Forms
             int defaultPmvStatusJudgmentTime = 20000;
             int? alarmJudgmentTime = null;
 
-            // Only the PMV status alarm type gets the fixed judgment time of 20000; every other
+            // Only the LoopErr alarm type gets the fixed judgment time of 20000; every other
             // kind clears it to null in both the store and the grid.
             if (alarmKind.Value.ToAlarmType() == AlarmType.LoopErr)
             {

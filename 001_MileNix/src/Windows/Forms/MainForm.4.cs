@@ -197,7 +197,7 @@ namespace MileNix.Windows.Forms
 
             TimeUnit timeUnit = this.ParameterStore.GetTimeSetaType().ToTimeUnit();
             // The labels in rows 4 and 3 follow the stored time unit: hour/minute labels for
-            // HourPerMin, minute/second labels otherwise.
+            // HourMinute, minute/second labels otherwise.
             grid.Cols[0].SetCellValueWith(4, timeUnit == TimeUnit.HourMinute ? Properties.PatternGridRow.TimeHM : Properties.PatternGridRow.TimeMS)
              .SetCellValueWith(3, timeUnit == TimeUnit.HourMinute ? Properties.PatternGridRow.GradientM : Properties.PatternGridRow.GradientS);
 

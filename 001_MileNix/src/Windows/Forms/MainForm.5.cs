@@ -152,7 +152,7 @@ namespace MileNix.Windows.Forms
             }
 
             // イベント解除
-            var patternGrid = ProgramPatternTabControl.Pattern.PatternFlexGrid as C1FlexGrid;
+            var patternGrid = ProgramPatternTabControl.Pattern.PatternFlexGrid as C1FlexGridBase;
             var patternNameBox = ProgramPatternTabControl.Pattern.PatternNameTextBox;
             var contextMenu = ProgramPatternTabControl.Pattern.OperateStepContextMenuStrip;
             // Handlers are detached while the pattern is redrawn, so that filling the grid and

@@ -131,7 +131,7 @@ namespace MileNix.Windows.Forms
             OutputGrid.Styles["Limit"].SetBackColorWith(SystemColors.Window);
             OutputGrid.Styles["Scale"].SetInvalidBackColorWith();
 
-            if (mode.Value.ToOutputSettingMethod() == OutputSettingMethod.LimitSetting) {
+            if (mode.Value.ToOutputSettingMethod() == OutputSettingMethod.Scale) {
 
                 OutputGrid.Styles["Limit"].SetInvalidBackColorWith();
                 OutputGrid.Styles["Scale"].SetBackColorWith(SystemColors.Window);

@@ -272,6 +272,13 @@ namespace MileNix.Windows.Forms
                 {
                     return;
                 }
+                // When the user declines to discard the current settings, both save dialogs
+                // are offered before the store is cleared and the chosen file read.
+                if (!MessageBox.ShowDiscardSettings(this))
+                {
+                    OpenWriteControlDialog();
+                    OpenWritePatternDialog();
+                }
                 Cursor = Cursors.WaitCursor;
                 Application.DoEvents();
                 // Handlers are detached before the store is cleared and refilled so grid updates
@@ -284,13 +291,6 @@ namespace MileNix.Windows.Forms
                 try
                 {
                     new ControlReader().Read(dialog.FilePath, this.ParameterStore);
-                    // When the user declines to discard the current settings, both save dialogs
-                    // are offered before the device switch below replaces the view.
-                    if (!MessageBox.ShowDiscardSettings(this))
-                    {
-                        OpenWriteControlDialog();
-                        OpenWritePatternDialog();
-                    }
                     // The model recorded in the file takes priority; when the file carries no
                     // recognisable model the current selection is kept.
                     var deviceType = ParameterStore.ControlFileInfo.FileCreationInfo.ToDeviceType();
