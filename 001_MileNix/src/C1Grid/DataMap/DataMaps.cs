@@ -174,10 +174,10 @@ namespace MileNix.C1Grid.DataMap
 
             // Only the first sensor of the first SensorTypeAttribute decides the list; an
             // InputRange member without that attribute makes First() throw. Zircon oxide ranges
-            // get every unit except ppm, and all other ranges also drop every unit ordered at or
+            // get every unit, and all other ranges drop ppm and every unit ordered at or
             // after InchOfWaterColumn.
             if (inputRange.GetCustomAttributes<SensorTypeAttribute>().First().Sensors.First() == SensorType.ZirconOxide)
-                Enum<Unit>.Enumerate().Where(o => o != Unit.ppm).ForEach(o => base[o.ToInt32()] = o.GetDisplayText());
+                Enum<Unit>.Enumerate().ForEach(o => base[o.ToInt32()] = o.GetDisplayText());
             else
                 Enum<Unit>.Enumerate().Where(o => o != Unit.ppm).Where(o => o < Unit.InchOfWaterColumn).ForEach(o => base[o.ToInt32()] = o.GetDisplayText());
 
