@@ -46,6 +46,7 @@ namespace MileNix.C1Grid.Editor
         public SimpleTimeEditor SetTimeUnitWith(TimeUnit timeUnit)
 		{
 			TimeUnit = timeUnit;
+			Max = timeUnit.GetMaxVlaue();
 			return this;
 		}
 
