@@ -43,6 +43,7 @@ namespace MileNix.C1Grid.Editor
         public StepTimeEditor SetTimeUnitWith(TimeUnit timeUnit)
         {
             this.TimeUnit = timeUnit;
+            this.Max = timeUnit.GetMaxVlaue();
             return this;
         }
 
