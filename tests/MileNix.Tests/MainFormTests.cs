@@ -223,6 +223,11 @@ namespace MileNix.Tests
             Type(grid, PatternGrid.RowIndex.PID1, steps + 2, "3");
             Assert.Equal((byte)3, store.GetPIDNo1(1, steps + 1));
 
+            // Hour:minute takes step times up to 999:59.
+            Field<ComboBox>("TimeDisplaySystemBox").SelectedValue = TimeUnit.HourMinute;
+            Type(grid, 4, steps + 2, "20:00");
+            Assert.Equal(72000, store.GetStepTime(1, steps + 1));
+
             grid.Select(SvRow, 1);
             ContextMenu(grid, SvRow, steps + 2, PatternControl.MenuName.Insert);
             Assert.Equal(steps + 2, store.GetUsedSteps(1));

@@ -47,6 +47,7 @@ namespace MileNix.C1Grid.Editor
         public StepTimeTextEditor SetTimeUnitWith(TimeUnit timeUnit)
         {
             this.TimeUnit = timeUnit;
+            this.Max = timeUnit.GetMaxVlaue();
             return this;
         }
 

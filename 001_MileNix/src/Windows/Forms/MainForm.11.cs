@@ -189,7 +189,7 @@ namespace MileNix.Windows.Forms {
             grid.Styles[PatternGridCellStyle.VlidStepTime.ToString()].SetEditorWith(SimpleEditor);
             grid.Styles[PatternGridCellStyle.NextValidStepTime.ToString()].SetEditorWith(SimpleEditor);
          } else {
-            StepEditor.TimeUnit = unit;
+            StepEditor.SetTimeUnitWith(unit);
             grid.Styles[PatternGridCellStyle.VlidStepTime.ToString()].SetEditorWith(StepEditor);
             grid.Styles[PatternGridCellStyle.NextValidStepTime.ToString()].SetEditorWith(StepEditor);
          }
@@ -389,7 +389,7 @@ namespace MileNix.Windows.Forms {
          if (!type.HasValue) return;
 
          var unit = type.Value.ToTimeUnit();
-         StepEditor.TimeUnit = unit;
+         StepEditor.SetTimeUnitWith(unit);
          var grid = ProgramPatternTabControl.Pattern.PatternFlexGrid;
          Enumerable.Range(1, step.Value).Select(o => o + 1)
             .Where(o => step.Value > 0)
