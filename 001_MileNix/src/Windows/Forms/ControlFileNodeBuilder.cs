@@ -118,11 +118,28 @@ namespace MileNix.Windows.Forms
                 .Where(filter);
         }
 
+        internal static IEnumerable<FileInfo> EnumerateFilesRecursive(DirectoryInfo folder, string pattern)
+        {
+            FileInfo[] files;
+            DirectoryInfo[] dirs;
+            try
+            {
+                files = folder.GetFiles(pattern);
+                dirs = folder.GetDirectories();
+            }
+            catch (UnauthorizedAccessException e)
+            {
+                Trace.WriteLine(e);
+                return Enumerable.Empty<FileInfo>();
+            }
+            return files.Concat(dirs.SelectMany(d => EnumerateFilesRecursive(d, pattern)));
+        }
+
         private IEnumerable<TreeNode> BuildFileNodes(DirectoryInfo folder, DeviceInfo device)
         {
             // Files are found recursively, so every matching file below the folder is shown flat
             // under a single node.
-            return folder.EnumerateFiles(device.ControlSerchPatettern, SearchOption.AllDirectories)
+            return EnumerateFilesRecursive(folder, device.ControlSerchPatettern)
                 .Select(f =>
                 {
                     try
