@@ -227,6 +227,11 @@ namespace MileNix.Tests
             Field<ComboBox>("TimeDisplaySystemBox").SelectedValue = TimeUnit.HourMinute;
             Type(grid, 4, steps + 2, "20:00");
             Assert.Equal(72000, store.GetStepTime(1, steps + 1));
+            // With all 199 steps used there is no next step to prepare.
+            store.SetUsedSteps(1, 199);
+            Field<ComboBox>("TimeDisplaySystemBox").SelectedValue = TimeUnit.MinuteSecond;
+            Assert.Equal("20:00", grid[4, steps + 2]);
+            store.SetUsedSteps(1, steps + 1);
 
             grid.Select(SvRow, 1);
             ContextMenu(grid, SvRow, steps + 2, PatternControl.MenuName.Insert);

@@ -398,8 +398,9 @@ namespace MileNix.Windows.Forms {
                grid.SetCellStyleWith(4, o, PatternGridCellStyle.VlidStepTime.ToString());
             });
 
-         // The next-step time cell always gets the step editor here and is cleared, even with zero
-         // used steps, where it is column 2.
+         // Below 199 used steps the next-step time cell gets the step editor here and is cleared,
+         // even with zero used steps, where it is column 2.
+         if (step.Value >= 199) return;
          var col = 1 + step.Value + 1;
          grid.Styles[PatternGridCellStyle.NextValidStepTime.ToString()].SetEditorWith(StepEditor);
          grid.SetCellStyleWith(4, col, PatternGridCellStyle.NextValidStepTime.ToString());
