@@ -259,9 +259,9 @@ namespace MileNix.Windows.Forms
             //先頭ステップ
             PatternChart.Series["SV"].Points.AddXY(0.5, param.GetStartSv(patternNum));
 
-            // A null step count returns after the start point has been drawn and leaves EndInit
-            // uncalled. Zero falls through, and Range(1, 0) adds nothing.
-            if (steps is null) { return; }
+            // A null step count calls EndInit and returns after the start point has been drawn.
+            // Zero falls through, and Range(1, 0) adds nothing.
+            if (steps is null) { PatternChart.EndInit(); return; }
 
             //x軸目盛、プロットSV値
             Enumerable.Range(1, (int)steps).ForEach(i =>
