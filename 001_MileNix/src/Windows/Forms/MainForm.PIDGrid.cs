@@ -482,8 +482,8 @@ namespace MileNix.Windows.Forms
       var dead = this.ParameterStore.GetAlarmDeadBand(level);
       // The stored dead band is clamped into the new editor limits, so a change of decimals cannot
       // leave it out of range.
-      if (dead.Value < (float)editor.Minimum) dead = (float)editor.Minimum;
-      if (dead.Value > (float)editor.Maximum) dead = (float)editor.Maximum;
+      if (dead < (float)editor.Minimum) dead = (float)editor.Minimum;
+      if (dead > (float)editor.Maximum) dead = (float)editor.Maximum;
 
       this.ParameterStore.SetAlarmDeadBand(level, dead);
 
