@@ -144,7 +144,7 @@ namespace MileNix.Windows.Forms
         private Func<DirectoryInfo, bool> CreateDeviceFilter(DeviceInfo device)
         {
             return folder =>
-                folder.EnumerateFiles(device.PatternSerchPatettern, SearchOption.AllDirectories)
+                ControlFileNodeBuilder.EnumerateFilesRecursive(folder, device.PatternSerchPatettern)
                     .Select(f =>
                     {
                         try
