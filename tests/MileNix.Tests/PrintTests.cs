@@ -76,6 +76,7 @@ namespace MileNix.Tests
         [InlineData("0,7,250", new[] { 7 })]
         [InlineData("199-205", new[] { 200 })]
         [InlineData("7, 2 ,1-2,99999999999", new[] { 1, 2, 7 })]
+        [InlineData("7, ,1", new[] { 1, 7 })]
         public void NumbersOutside1To200AreDropped(string patterns, int[] expected)
         {
             using (var dialog = Dialog(false, false, patterns))

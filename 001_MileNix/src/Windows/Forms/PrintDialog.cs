@@ -418,7 +418,7 @@ namespace MileNix.Windows.Forms
 
             if (this.PatternCheckBox.Checked && !this.PatternNoBox.Text.IsNullOrEmpty())
             {
-                var reportIDs = this.ParseValidNumbers(this.PatternNoBox.Text)
+                var reportIDs = this.ParseValidNumbers(this.PatternNoBox.Text.RemoveWhiteSpace())
                                     .Where(o => this.Store.HasStep(o))
                                     .Select(o => o.Value.ToReportID());
 
