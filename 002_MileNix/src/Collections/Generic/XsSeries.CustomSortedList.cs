@@ -182,7 +182,10 @@ namespace MileNix.Collections.Generic
         public virtual void ReadXml(XmlReader reader)
         {
             if (reader.IsEmptyElement)
+            {
+                reader.Read();
                 return;
+            }
             // Moves past the start element. Each item read must advance the reader, or this loop
             // never reaches EndElement.
             reader.Read();
