@@ -181,12 +181,14 @@ namespace MileNix.Diagnostics
                 MessageOnly = messageOnly
             };
             lock (this.Sync)
+            {
                 this.Queue.Enqueue(record);
-            // Starts the worker on the first write. The check and Start are outside the lock, so
-            // two threads writing at the same moment can both see the worker as not alive.
-            if (this.Worker.IsAlive)
-                return;
-            this.Worker.Start();
+                // Starts the worker on the first write. The check and Start are inside the lock, so
+                // only one thread can start the worker.
+                if ((this.Worker.ThreadState & System.Threading.ThreadState.Unstarted) == 0)
+                    return;
+                this.Worker.Start();
+            }
         }
 
         /// <summary>
@@ -215,8 +217,8 @@ namespace MileNix.Diagnostics
 
         /// <summary>
         /// Cutoff is the record time minus span units of the split. For example, Day with span 31
-        /// written on 2020-03-31 gives 2020-02-29. With None the cutoff equals the record time, so
-        /// any older matching file is deleted.
+        /// written on 2020-03-31 gives 2020-02-29. With None the cutoff is DateTime.MinValue, so
+        /// the single log file is never deleted.
         /// </summary>
         private DateTime GetLimitDateTime(DateTime dateTime, SplitType split, Int32 span)
         {
@@ -228,7 +230,7 @@ namespace MileNix.Diagnostics
                 return dateTime.AddDays(-span);
             if (split == SplitType.Month)
                 return dateTime.AddMonths(-span);
-            return dateTime;
+            return DateTime.MinValue;
         }
 
         /// <summary>
@@ -299,6 +301,7 @@ namespace MileNix.Diagnostics
         /// </summary>
         public override void Close()
         {
+            this.IsClosed = true;
             this.IsCancelRequest = true;
             while (this.Worker.IsAlive)
             {
