@@ -35,9 +35,8 @@ namespace MileNix.Windows.Forms
         /// <c>HeaderFooterForm</c> クラスのインスタンスを初期化します。
         /// </summary>
         public HeaderFooterForm()
+            : this(null)
         {
-            this.InitializeComponent();
-
             // With no setting, OnLoad and the OK button both return early, so nothing is loaded or
             // saved.
             this.Settng = null;
