@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using MileNix.IO;
@@ -9,6 +10,7 @@ namespace MileNix.Tests
     public class DomainTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "MileNixDomain" + Guid.NewGuid().ToString("N"));
+        private readonly CultureInfo culture = CultureInfo.CurrentCulture;
 
         public DomainTests()
         {
@@ -17,6 +19,7 @@ namespace MileNix.Tests
 
         public void Dispose()
         {
+            CultureInfo.CurrentCulture = this.culture;
             Directory.Delete(this.folder, true);
         }
 
@@ -56,9 +59,12 @@ namespace MileNix.Tests
             }
         }
 
-        [Fact]
-        public void ControlFileReadsBackWhatTheWriterWrote()
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("de-DE")]
+        public void ControlFileReadsBackWhatTheWriterWrote(string culture)
         {
+            CultureInfo.CurrentCulture = new CultureInfo(culture);
             var device = DeviceType.DP2000G;
             var store = new ParameterStore();
             store.ControlFileInfo.FileCreationInfo.ShortTypeCode = device.ToDefaultShortTypeCode();

@@ -115,7 +115,7 @@ namespace MileNix.IO
             {
                 try
                 {
-                    return float.Parse(str);
+                    return float.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex)
                 {

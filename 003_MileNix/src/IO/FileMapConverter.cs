@@ -22,21 +22,20 @@ namespace MileNix.IO
 
         public static string ToFileMapString(this float? source)
         {
-            // Uses the current culture, so the decimal separator can differ from one machine to
-            // another.
-            return (source == null) ? "@" : source.Value.ToString();
+            // Uses the invariant culture, so the decimal separator is the same on every machine.
+            return (source == null) ? "@" : source.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string ToFileMapString(this float? source, string format)
         {
-            return (source == null) ? "@" : source.Value.ToString(format);
+            return (source == null) ? "@" : source.Value.ToString(format, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string ToFileMapString(this float? source, string format, int totalWidth)
         {
             // Pads on the left to the given width, for example 1.5 with "0.0" and width 6 gives "
             // 1.5".
-            return (source == null) ? "@" : source.Value.ToString(format).PadLeft(totalWidth);
+            return (source == null) ? "@" : source.Value.ToString(format, System.Globalization.CultureInfo.InvariantCulture).PadLeft(totalWidth);
         }
 
         public static string ToFileMapString(this string source)
