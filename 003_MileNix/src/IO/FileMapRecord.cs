@@ -52,10 +52,10 @@ namespace MileNix.IO
         }
 
         /// <summary>
-        /// All index members take field numbers and convert them by Origin.
+        /// All index members except CopyTo take field numbers and convert them by Origin.
         /// </summary>
-        public override void CopyTo(string[] array, int arrayIndex) { base.CopyTo(array, arrayIndex - Origin); }
-        public override void CopyTo(System.Array array, int index) { base.CopyTo(array, index - Origin); }
+        public override void CopyTo(string[] array, int arrayIndex) { base.CopyTo(array, arrayIndex); }
+        public override void CopyTo(System.Array array, int index) { base.CopyTo(array, index); }
         public override int IndexOf(string item) { return base.IndexOf(item) + Origin; }
         public override int IndexOf(object value) { return base.IndexOf(value) + Origin; }
         public override void Insert(int index, string item)
