@@ -40,8 +40,8 @@ namespace MileNix.IO
             }
         }
 
-        public override void CopyTo(FileMapRecord[] array, int arrayIndex) { base.CopyTo(array, arrayIndex - Origin); }
-        public override void CopyTo(System.Array array, int index) { base.CopyTo(array, index - Origin); }
+        public override void CopyTo(FileMapRecord[] array, int arrayIndex) { base.CopyTo(array, arrayIndex); }
+        public override void CopyTo(System.Array array, int index) { base.CopyTo(array, index); }
         public override int IndexOf(FileMapRecord item) { return base.IndexOf(item) + Origin; }
         public override int IndexOf(object value) { return base.IndexOf(value) + Origin; }
         public override void Insert(int index, FileMapRecord item) { base.Insert(index - Origin, item); }
