@@ -555,7 +555,9 @@ namespace MileNix
             // them never affects the result.
             foreach (var i in Enumerable.Range(1, steps))
             {
-                var value = this.GetStepRepeat(pattern, i).Value;
+                var repeat = this.GetStepRepeat(pattern, i);
+                if (!repeat.HasValue) { continue; }
+                var value = repeat.Value;
                 if ((0 <= value) && (value < 255))
                 {
 

@@ -217,6 +217,8 @@ namespace MileNix.Tests
                 Press(o, "SaveButton");
                 form.ParameterStore.SetStepRepeat(3, 1, 255);
                 Press(o, "SaveButton");
+                form.ParameterStore.SetStepRepeat(3, 1, null);
+                Press(o, "SaveButton");
                 Select(o, work.FullName);
                 Type(o, "FileBox", "old");
                 Press(o, "SaveButton");
@@ -225,7 +227,7 @@ namespace MileNix.Tests
 
             Assert.StartsWith(Properties.MessageBoxes.StepRepeatRuleError, texts[1]);
             Assert.EndsWith("3", texts[1].TrimEnd());
-            Assert.Equal(new[] { Properties.MessageBoxes.NotSetFolderName, Properties.MessageBoxes.SameFolder }, texts.Skip(2));
+            Assert.Equal(new[] { Properties.MessageBoxes.NotSetFolderName, Properties.MessageBoxes.NotSetFolderName, Properties.MessageBoxes.SameFolder }, texts.Skip(2));
             Assert.Empty(work.GetDirectories("PAT", SearchOption.AllDirectories));
             Assert.False(Directory.Exists(Path.Combine(work.Parent.FullName, "PAT")));
         }
