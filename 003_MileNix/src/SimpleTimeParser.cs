@@ -50,9 +50,9 @@ namespace MileNix
                 return false;
             }
 
-            // A plain number is taken as the total in the unit's lowest time level and clamped to
-            // 0 through the unit maximum; larger values are reduced, not rejected.
-            number = number.Limit(0, timeUnit.GetMaxVlaue());
+            // A plain number is taken as the total in the unit's lowest time level, converted to
+            // seconds and clamped to 0 through the unit maximum; larger values are reduced, not rejected.
+            number = timeUnit.ConvertToSecond(0, number.Limit(0, timeUnit.GetMaxVlaue())).Limit(0, timeUnit.GetMaxVlaue());
             return true;
         }
 
