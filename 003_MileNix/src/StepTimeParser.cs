@@ -61,9 +61,9 @@ namespace MileNix
         /// <returns>(HH:)MM:SS</returns>
         public override string ConvertToString(object value, TimeUnit timeUnit)
         {
-            // The unboxing cast throws for null or for anything that is not a boxed int, so this
-            // override, unlike the base, needs an int.
-            if (IsCircle((int)value))
+            // Only a boxed int is checked for CIRCLE; anything else, null included, is left to
+            // the base.
+            if (value is int && IsCircle((int)value))
             {
                 return StepTimeParser.CircleString;
             }
