@@ -17,9 +17,9 @@ namespace MileNix.SSG{
         /// hit.
         /// </summary>
         public static IEnumerable<IRange> FindCells( this IWorksheet source , string text , FindLookIn lookIn = (FindLookIn)1 , SpreadsheetGear.LookAt lookAt = (SpreadsheetGear.LookAt)1 , SearchOrder order = SearchOrder.ByRows , SearchDirection direction = SearchDirection.Next , bool matchCase = true ) {
-            // Search starts after the first cell, so a match there is reached only when Find wraps
-            // back to it, and then the end check stops the search.
-            var latest = source.Cells[0,0];
+            // Search starts after the first cell (before the last cell when searching backwards), so a
+            // match there is reached only when Find wraps back to it, and then the end check stops the search.
+            var latest = direction == SearchDirection.Previous ? source.Cells[source.Cells.RowCount-1,source.Cells.ColumnCount-1] : source.Cells[0,0];
             
             // The wraparound test depends on order and direction; every other combination falls to
             // previous by columns.

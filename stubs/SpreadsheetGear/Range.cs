@@ -58,6 +58,8 @@ namespace SpreadsheetGear
         IRange this[int row, int column] { get; }
         int Row { get; }
         int Column { get; }
+        int RowCount { get; }
+        int ColumnCount { get; }
         /// <summary>The top-left cell's text as displayed.</summary>
         string Text { get; }
         /// <summary>The top-left cell's value; setting it sets every cell, null empties them.</summary>
@@ -105,6 +107,8 @@ namespace SpreadsheetGear
         public int Column { get; }
         internal int LastRow { get; }
         internal int LastColumn { get; }
+        public int RowCount => LastRow - Row + 1;
+        public int ColumnCount => LastColumn - Column + 1;
 
         private ExcelWorksheet Sheet => owner.Sheet;
         private ExcelRange Cells => Sheet.Cells[Row + 1, Column + 1, LastRow + 1, LastColumn + 1];
