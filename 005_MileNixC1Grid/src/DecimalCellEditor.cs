@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -97,12 +98,12 @@ namespace MileNix.C1Grid
 				return;
 			}
 
-			// Values that are not boxed decimals, such as boxed ints, fail the unboxing cast, and
-			// values outside Minimum and Maximum make the setter throw. Either way the editor
-			// keeps its previous value.
+			// Values are converted to decimal and kept within Minimum and Maximum. Values that
+			// cannot be converted leave the editor with its previous value.
 			try
 			{
-				this.Value = (decimal) value;
+				var number = Convert.ToDecimal(value);
+				this.Value = Math.Max(this.Minimum, Math.Min(this.Maximum, number));
 			}
 			catch
 			{
