@@ -81,9 +81,10 @@ namespace MileNix.C1Grid
                     SelectAll();
                     return;
                 }
-                // Unboxing needs a boxed int exactly; any other type throws and is swallowed
-                // below, leaving the old value.
-                Value = (decimal)(int)value;
+                // Any boxed number is converted and clamped to Minimum..Maximum; a value that
+                // cannot be converted throws and is swallowed below, leaving the old value.
+                decimal d = System.Convert.ToDecimal(value);
+                Value = d < Minimum ? Minimum : d > Maximum ? Maximum : d;
                 SelectAll();
             }
             catch
