@@ -105,9 +105,9 @@ namespace MileNix.C1Grid
                     SelectAll();
                     return;
                 }
-                // Unboxing needs a boxed float exactly; a double or decimal cell value throws and
-                // is ignored, leaving the old value.
-                Value = (decimal)(float)value;
+                // Any numeric cell value is converted and clamped to the spin box range.
+                decimal v = Convert.ToDecimal(value);
+                Value = Math.Max(Minimum, Math.Min(Maximum, v));
                 SelectAll();
             }
             catch
