@@ -29,8 +29,7 @@ namespace MileNix.C1Grid.Editor
         {
             this.TimeUnit = timeUnit;
             this.Min = 0;
-            // The upper bound depends on the unit, and Min is always 0. SetTimeUnitWith changes
-            // the unit but leaves Max as it was.
+            // The upper bound depends on the unit, and Min is always 0.
             this.Max = timeUnit.GetMaxVlaue();
         }
 
@@ -42,6 +41,7 @@ namespace MileNix.C1Grid.Editor
         public SimpleTimeTextEditor SetTimeUnitWith(TimeUnit timeUnit)
         {
             this.TimeUnit = timeUnit;
+            this.Max = timeUnit.GetMaxVlaue();
             return this;
         }
 

@@ -185,7 +185,7 @@ namespace MileNix.Windows.Forms {
          // The Rate pattern type gets the simple time editor for both the used and next-step time
          // cells; every other type, including an unknown one, gets the step editor.
          if (patternSettingType == PatternSettingType.Rate.ToInt32()) {
-            SimpleEditor.TimeUnit = unit;
+            SimpleEditor.SetTimeUnitWith(unit);
             grid.Styles[PatternGridCellStyle.VlidStepTime.ToString()].SetEditorWith(SimpleEditor);
             grid.Styles[PatternGridCellStyle.NextValidStepTime.ToString()].SetEditorWith(SimpleEditor);
          } else {
