@@ -60,7 +60,7 @@ namespace MileNix.C1Grid.Editor
         
         public string C1EditorFormat(object value, string mask)
         {
-            return value.ToString();
+            return value == null ? string.Empty : value.ToString();
         }
 
         public UITypeEditorEditStyle C1EditorGetStyle()
