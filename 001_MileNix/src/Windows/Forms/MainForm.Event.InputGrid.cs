@@ -31,7 +31,7 @@ namespace MileNix.Windows.Forms
             {
             case 1:
                 // The store must hold the new input type before the steps below run. They read it
-                // back, for example through IsDifferentUnitAttributes and
+                // back, for example through IsSameUnitAttributes and
                 // IsInputRangeOtherThanLinearRange.
                 SetRangeNumValue(e, ch);
 
@@ -332,7 +332,7 @@ namespace MileNix.Windows.Forms
         /// On DP2000G, this returns false when exactly one channel is non-linear, meaning the
         /// channels' unit kinds differ. Callers then fall back to the Pt100orm1W3 unit list.
         /// </summary>
-        private bool IsDifferentUnitAttributes()
+        private bool IsSameUnitAttributes()
         {
             if (!SelectedDeviceType.IsDP2000GSeries())
             {

@@ -35,7 +35,7 @@ namespace MileNix.Windows.Forms
             }
             // A linear-range unit is only kept while this channel is a linear range and the
             // channels differ in unit attributes. Otherwise it falls back to Celsius.
-            if (IsInputRangeOtherThanLinearRange(ch) || !IsDifferentUnitAttributes())
+            if (IsInputRangeOtherThanLinearRange(ch) || !IsSameUnitAttributes())
             {
                 if (ExtensionOfUnit.IsLinearRangeUnit(ExtensionOfUnit.ToUnit(unitValue.Value)))
                 {

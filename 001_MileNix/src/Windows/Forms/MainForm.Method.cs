@@ -134,7 +134,7 @@ namespace MileNix.Windows.Forms
             InputRange inputRangeTemp = inputRange;
             // When only one channel is non-linear, the unit list is built from Pt100orm1W3 rather
             // than the selected range.
-            if (!IsDifferentUnitAttributes())
+            if (!IsSameUnitAttributes())
             {
                 inputRangeTemp = InputRange.Pt100orm1W3;
             }
