@@ -315,7 +315,7 @@ namespace MileNix
         {
             this.ControlFileInfo = new FileMetaInfo();
             this.PatternFileInfos = new FileMetaInfoCollection();
-            Sequence.ForEach(Enumerable.Range(1, 200), 
+            Sequence.ForEach(Enumerable.Range(PatternRange.Min, PatternRange.Max), 
                 i => this.PatternFileInfos[i] = new FileMetaInfo());
             // The second argument is the register count. 70001 + 2001 covers 70001 through 72001,
             // so the pattern-repeat register 72001 belongs to the setting table.
@@ -324,7 +324,7 @@ namespace MileNix
             // 72002).
             this.PatternManagementArea = new RefTable32(72002, 1999);
             this.Patterns = new RefTable32Collection();
-            Sequence.ForEach(Enumerable.Range(1, 200), 
+            Sequence.ForEach(Enumerable.Range(PatternRange.Min, PatternRange.Max), 
                 i => this.Patterns[i] = new RefTable32(75002, 2799));
             this.OperationArea = new RefTable32(79001, 600);
             this.FileOnlyArea = new RefTable32(90001, 2000);
@@ -1396,7 +1396,7 @@ namespace MileNix
         /// </summary>
         private void ChangeStartSvDecimalPoint(Int32 newPoint, Int32 oldPoint)
         {
-            Sequence.ForEach(Enumerable.Range(1, 200), o => 
+            Sequence.ForEach(Enumerable.Range(PatternRange.Min, PatternRange.Max), o => 
             {
                 var v = this.GetStartSv(o);
                 if (!v.HasValue) { return; }
@@ -1415,8 +1415,8 @@ namespace MileNix
         private void ChangeStepSvDecimalPoint(Int32 newPoint, Int32 oldPoint)
         {
             Sequence.ForEach(
-                Enumerable.Range(1, 200)
-                .SelectMany(p => Enumerable.Range(1, 199), (p, s) => new { Pattern = p, Step = s }),
+                Enumerable.Range(PatternRange.Min, PatternRange.Max)
+                .SelectMany(p => Enumerable.Range(StepRange.Min, StepRange.Max), (p, s) => new { Pattern = p, Step = s }),
                 o =>
                 {
                     var v = this.GetStepSv(o.Pattern, o.Step);
@@ -1431,7 +1431,7 @@ namespace MileNix
 
         private void ChangeResetSvDecimalPoint(Int32 newPoint, Int32 oldPoint)
         {
-            Sequence.ForEach(Enumerable.Range(1, 200), o =>
+            Sequence.ForEach(Enumerable.Range(PatternRange.Min, PatternRange.Max), o =>
             {
                 var v = this.GetResetSv(o);
                 if (!v.HasValue) { return; }
@@ -3520,8 +3520,8 @@ namespace MileNix
         /// </summary>
         public ParameterStore SetOutputVariationLimitNo1(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3531,8 +3531,8 @@ namespace MileNix
 
         public Byte? GetOutputVariationLimitNo1(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3541,8 +3541,8 @@ namespace MileNix
 
         public ParameterStore SetOutputVariationLimitNo2(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3552,8 +3552,8 @@ namespace MileNix
 
         public Byte? GetOutputVariationLimitNo2(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3562,8 +3562,8 @@ namespace MileNix
 
         public ParameterStore SetOutputLimitNo1(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3573,8 +3573,8 @@ namespace MileNix
 
         public Byte? GetOutputLimitNo1(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3583,8 +3583,8 @@ namespace MileNix
 
         public ParameterStore SetOutputLimitNo2(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3594,8 +3594,8 @@ namespace MileNix
 
         public Byte? GetOutputLimitNo2(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3604,8 +3604,8 @@ namespace MileNix
 
         public ParameterStore SetOutputScaleNo1(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3615,8 +3615,8 @@ namespace MileNix
 
         public Byte? GetOutputScaleNo1(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3625,8 +3625,8 @@ namespace MileNix
 
         public ParameterStore SetOutputScaleNo2(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3636,8 +3636,8 @@ namespace MileNix
 
         public Byte? GetOutputScaleNo2(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3646,8 +3646,8 @@ namespace MileNix
 
         public ParameterStore SetPIDNo1(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3657,8 +3657,8 @@ namespace MileNix
 
         public Byte? GetPIDNo1(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3667,8 +3667,8 @@ namespace MileNix
 
         public ParameterStore SetPIDNo2(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3678,8 +3678,8 @@ namespace MileNix
 
         public Byte? GetPIDNo2(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75002;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3692,8 +3692,8 @@ namespace MileNix
         /// </summary>
         public ParameterStore SetMassFlowSvNo(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3703,8 +3703,8 @@ namespace MileNix
 
         public Byte? GetMassFlowSvNo(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3713,8 +3713,8 @@ namespace MileNix
 
         public ParameterStore SetEventNoBasics(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3724,8 +3724,8 @@ namespace MileNix
 
         public Byte? GetEventNoBasics(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3734,8 +3734,8 @@ namespace MileNix
 
         public ParameterStore SetEventNoEnhanced(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3745,8 +3745,8 @@ namespace MileNix
 
         public Byte? GetEventNoEnhanced(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3755,8 +3755,8 @@ namespace MileNix
 
         public ParameterStore SetWaitingTimeAlarmNo(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3766,8 +3766,8 @@ namespace MileNix
 
         public Byte? GetWaitingTimeAlarmNo(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3776,8 +3776,8 @@ namespace MileNix
 
         public ParameterStore SetGuaranteeSoakNo(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3787,8 +3787,8 @@ namespace MileNix
 
         public Byte? GetGuaranteeSoakNo(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3797,8 +3797,8 @@ namespace MileNix
 
         public ParameterStore SetSensorBiasNo1(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3808,8 +3808,8 @@ namespace MileNix
 
         public Byte? GetSensorBiasNo1(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3818,8 +3818,8 @@ namespace MileNix
 
         public ParameterStore SetSensorBiasNo2(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3829,8 +3829,8 @@ namespace MileNix
 
         public Byte? GetSensorBiasNo2(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75003;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3843,8 +3843,8 @@ namespace MileNix
         /// </summary>
         public ParameterStore SetTSNo1(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75004;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3854,8 +3854,8 @@ namespace MileNix
 
         public Byte? GetTSNo1(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75004;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3864,8 +3864,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo2(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75004;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3875,8 +3875,8 @@ namespace MileNix
 
         public Byte? GetTSNo2(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75004;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3885,8 +3885,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo3(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75004;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3896,8 +3896,8 @@ namespace MileNix
 
         public Byte? GetTSNo3(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75004;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3906,8 +3906,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo4(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75004;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3917,8 +3917,8 @@ namespace MileNix
 
         public Byte? GetTSNo4(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75004;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3927,8 +3927,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo5(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75005;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3938,8 +3938,8 @@ namespace MileNix
 
         public Byte? GetTSNo5(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75005;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3948,8 +3948,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo6(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75005;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3959,8 +3959,8 @@ namespace MileNix
 
         public Byte? GetTSNo6(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75005;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3969,8 +3969,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo7(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75005;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3980,8 +3980,8 @@ namespace MileNix
 
         public Byte? GetTSNo7(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75005;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -3990,8 +3990,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo8(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75005;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4001,8 +4001,8 @@ namespace MileNix
 
         public Byte? GetTSNo8(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75005;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4011,8 +4011,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo9(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75006;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4022,8 +4022,8 @@ namespace MileNix
 
         public Byte? GetTSNo9(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75006;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4032,8 +4032,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo10(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75006;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4043,8 +4043,8 @@ namespace MileNix
 
         public Byte? GetTSNo10(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75006;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4053,8 +4053,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo11(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75006;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4064,8 +4064,8 @@ namespace MileNix
 
         public Byte? GetTSNo11(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75006;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4074,8 +4074,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo12(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75006;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4085,8 +4085,8 @@ namespace MileNix
 
         public Byte? GetTSNo12(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75006;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4095,8 +4095,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo13(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75007;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4106,8 +4106,8 @@ namespace MileNix
 
         public Byte? GetTSNo13(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75007;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4116,8 +4116,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo14(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75007;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4127,8 +4127,8 @@ namespace MileNix
 
         public Byte? GetTSNo14(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75007;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4137,8 +4137,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo15(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75007;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4148,8 +4148,8 @@ namespace MileNix
 
         public Byte? GetTSNo15(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75007;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4158,8 +4158,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo16(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75007;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4169,8 +4169,8 @@ namespace MileNix
 
         public Byte? GetTSNo16(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75007;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4179,8 +4179,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo17(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75008;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4190,8 +4190,8 @@ namespace MileNix
 
         public Byte? GetTSNo17(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75008;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4200,8 +4200,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo18(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75008;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4211,8 +4211,8 @@ namespace MileNix
 
         public Byte? GetTSNo18(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75008;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4221,8 +4221,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo19(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75008;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4232,8 +4232,8 @@ namespace MileNix
 
         public Byte? GetTSNo19(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75008;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4242,8 +4242,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo20(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75008;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4253,8 +4253,8 @@ namespace MileNix
 
         public Byte? GetTSNo20(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75008;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4263,8 +4263,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo21(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75009;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4274,8 +4274,8 @@ namespace MileNix
 
         public Byte? GetTSNo21(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75009;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4284,8 +4284,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo22(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75009;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4295,8 +4295,8 @@ namespace MileNix
 
         public Byte? GetTSNo22(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75009;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4305,8 +4305,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo23(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75009;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4316,8 +4316,8 @@ namespace MileNix
 
         public Byte? GetTSNo23(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75009;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4326,8 +4326,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo24(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75009;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4337,8 +4337,8 @@ namespace MileNix
 
         public Byte? GetTSNo24(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75009;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4347,8 +4347,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo25(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75010;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4358,8 +4358,8 @@ namespace MileNix
 
         public Byte? GetTSNo25(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75010;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4368,8 +4368,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo26(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75010;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4379,8 +4379,8 @@ namespace MileNix
 
         public Byte? GetTSNo26(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75010;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4389,8 +4389,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo27(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75010;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4400,8 +4400,8 @@ namespace MileNix
 
         public Byte? GetTSNo27(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75010;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4410,8 +4410,8 @@ namespace MileNix
 
         public ParameterStore SetTSNo28(Int32 pattern, Int32 step, Byte? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75010;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4421,8 +4421,8 @@ namespace MileNix
 
         public Byte? GetTSNo28(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75010;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4435,8 +4435,8 @@ namespace MileNix
         /// </summary>
         public ParameterStore SetStepRepeat(Int32 pattern, Int32 step, Int32? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75011;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4446,8 +4446,8 @@ namespace MileNix
 
         public Int32? GetStepRepeat(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75011;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4459,8 +4459,8 @@ namespace MileNix
         /// </summary>
         public ParameterStore SetStepSv(Int32 pattern, Int32 step, Single? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75012;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4470,8 +4470,8 @@ namespace MileNix
 
         public Single? GetStepSv(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75012;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4480,8 +4480,8 @@ namespace MileNix
 
         public ParameterStore SetStepTime(Int32 pattern, Int32 step, Int32? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75013;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4491,8 +4491,8 @@ namespace MileNix
 
         public Int32? GetStepTime(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75013;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4501,8 +4501,8 @@ namespace MileNix
 
         public ParameterStore SetStepRate(Int32 pattern, Int32 step, Single? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75014;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4512,8 +4512,8 @@ namespace MileNix
 
         public Single? GetStepRate(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75014;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4522,8 +4522,8 @@ namespace MileNix
 
         public ParameterStore SetCircleStepValue(Int32 pattern, Int32 step, Single? value)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75015;
             var y = (Int32)BlockSize.Step * (step - 1);
@@ -4533,8 +4533,8 @@ namespace MileNix
 
         public Single? GetCircleStepValue(Int32 pattern, Int32 step)
         {
-            if ((pattern < 1) || (200 < pattern)) { throw new ArgumentOutOfRangeException(); }
-            if ((step < 1) || (199 < step)) { throw new ArgumentOutOfRangeException(); }
+            if ((pattern < PatternRange.Min) || (PatternRange.Max < pattern)) { throw new ArgumentOutOfRangeException(); }
+            if ((step < StepRange.Min) || (StepRange.Max < step)) { throw new ArgumentOutOfRangeException(); }
 
             var x = 75015;
             var y = (Int32)BlockSize.Step * (step - 1);
