@@ -136,7 +136,7 @@ namespace MileNix.Drawing.Print
             int page = (this.ReportID).ToInt32();
 
             // A null step count, for example an unknown pattern, is treated as zero steps.
-            var pulsePoints= Store == null ? 0 : Store.GetUsedSteps(page) ?? 0;
+            var pulsePoints= Store?.GetUsedSteps(page) ?? 0;
             // The step count is turned into the number of sheets to keep, in groups of 19 steps
             // per sheet.
             var userSheets = pulsePoints.Divide(19, q => q + 1);
