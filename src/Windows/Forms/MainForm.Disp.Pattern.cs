@@ -268,10 +268,10 @@ namespace MileNix.Windows.Forms
             {
                 // Step i is plotted at i + 0.5 and the start SV at 0.5, so each value sits in the
                 // middle of its step on the X axis.
-                var jiku = i + 0.5;
+                var x = i + 0.5;
                 if (param.GetPlotSv(patternNum, i).HasValue)
                 {
-                    PatternChart.Series["SV"].Points.AddXY(jiku, param.GetPlotSv(patternNum, i).Value);
+                    PatternChart.Series["SV"].Points.AddXY(x, param.GetPlotSv(patternNum, i).Value);
                 }
 
                 //TSポイント
@@ -279,18 +279,18 @@ namespace MileNix.Windows.Forms
                     .ForEach(o =>
                 {
                     //ON起点
-                    using (DataPoint dis = new DataPoint())
+                    using (DataPoint onPoint = new DataPoint())
                     {
                         //OFF起点
-                        using (DataPoint dsi = new DataPoint())
+                        using (DataPoint offPoint = new DataPoint())
                         {
 
                             // The ON point sits 0.999999 before the step's axis position so that
                             // its X never equals the OFF point of the previous step, which sits
                             // exactly at the previous step's position. For example, step 1 ends at
                             // 1.5 and step 2's ON point is at 1.500001, with its OFF point at 2.5.
-                            dis.SetValueXY(jiku - 0.999999, o); //同値だとバグるため徐々にずらす
-                            dsi.SetValueXY(jiku, o);
+                            onPoint.SetValueXY(x - 0.999999, o); //同値だとバグるため徐々にずらす
+                            offPoint.SetValueXY(x, o);
 
                             // TS number 31 or 0 still adds both points, but marks them empty. The
                             // series keeps its ON/OFF pairs per step while nothing is drawn for
@@ -298,14 +298,14 @@ namespace MileNix.Windows.Forms
                             if (param.GetTSNo(patternNum, i, o) == 31 || param.GetTSNo(patternNum, i, o) == 0)
                             {
                                 //グラフ表示スキップ
-                                dis.IsEmpty = true;
-                                dsi.IsEmpty = true;
+                                onPoint.IsEmpty = true;
+                                offPoint.IsEmpty = true;
                             }
 
                             // Points go in as pairs, ON first then OFF, one pair per step that has
                             // a TS value for this signal.
-                            PatternChart.Series[string.Format("TS{0}", o)].Points.Add(dis);
-                            PatternChart.Series[string.Format("TS{0}", o)].Points.Add(dsi);
+                            PatternChart.Series[string.Format("TS{0}", o)].Points.Add(onPoint);
+                            PatternChart.Series[string.Format("TS{0}", o)].Points.Add(offPoint);
 
                         }//using
 

@@ -38,16 +38,16 @@ namespace MileNix.Windows.Forms {
 			if (this.TimeSignalGrid.IsWithinRange(e)) {
 				// 単位フォーマットの分解と数値への変換
 				String strTime = this.TimeSignalGrid.GetCellValue<String>(e);
-				Int32 num2T;
-				// When parsing fails, num2T is left as the parser's out default and the store
+				Int32 time;
+				// When parsing fails, time is left as the parser's out default and the store
 				// keeps its previous value.
-				if (parser.TryParse(strTime, timeUnit, out num2T)) {
-					this.ParameterStore.SetTSOnTime(num, num2T);
+				if (parser.TryParse(strTime, timeUnit, out time)) {
+					this.ParameterStore.SetTSOnTime(num, time);
 				}
 				// The cell is always rewritten after an in-range edit, so typed text is replaced
 				// by the parser's canonical format for the current time unit, even when parsing
 				// failed.
-				this.TimeSignalGrid[e.Row, e.Col] = parser.ConvertToString(num2T, timeUnit);
+				this.TimeSignalGrid[e.Row, e.Col] = parser.ConvertToString(time, timeUnit);
 
 			} else {
 				// An out-of-range edit is discarded by writing the stored value back into the
@@ -71,13 +71,13 @@ namespace MileNix.Windows.Forms {
 			if (this.TimeSignalGrid.IsWithinRange(e)) {
 				// 単位フォーマットの分解と数値への変換
 				String strTime = this.TimeSignalGrid.GetCellValue<String>(e);
-				Int32 num2T;
-				if (parser.TryParse(strTime, timeUnit, out num2T)) {
-					this.ParameterStore.SetTSOffTime(num, num2T);
+				Int32 time;
+				if (parser.TryParse(strTime, timeUnit, out time)) {
+					this.ParameterStore.SetTSOffTime(num, time);
 				}
 				// The cell is always rewritten with the formatted value, so a failed parse shows
 				// the out default rather than the typed text.
-				this.TimeSignalGrid[e.Row, e.Col] = parser.ConvertToString(num2T, timeUnit);
+				this.TimeSignalGrid[e.Row, e.Col] = parser.ConvertToString(time, timeUnit);
 
 			} else {
 				// The stored value is put back for an out-of-range edit; a null stored value
@@ -174,14 +174,14 @@ namespace MileNix.Windows.Forms {
 			if (this.CompensationGrid.IsWithinRange(e)) {
 				// 単位フォーマットの分解と数値への変換
 				String strTime = this.CompensationGrid.GetCellValue<String>(e);
-				Int32 num2T;
+				Int32 time;
 				// A failed parse leaves the stored alarm unchanged while the cell is still
-				// reformatted from num2T below.
-				if (parser.TryParse(strTime, timeUnit, out num2T)) {
-					this.ParameterStore.SetWaitingTimeAlarm(num, num2T);
+				// reformatted from time below.
+				if (parser.TryParse(strTime, timeUnit, out time)) {
+					this.ParameterStore.SetWaitingTimeAlarm(num, time);
 				}
 				// グリッドに表示させるフォーマットに設定
-				this.CompensationGrid[e.Row, e.Col] = parser.ConvertToString(num2T, timeUnit);
+				this.CompensationGrid[e.Row, e.Col] = parser.ConvertToString(time, timeUnit);
 			}else{
 				// An out-of-range edit is reverted to the stored alarm; with no stored value the
 				// cell is left untouched.
