@@ -84,7 +84,7 @@ namespace MileNix.C1Grid
                 // Any boxed number is converted and clamped to Minimum..Maximum; a value that
                 // cannot be converted throws and is swallowed below, leaving the old value.
                 decimal d = System.Convert.ToDecimal(value);
-                Value = d < Minimum ? Minimum : d > Maximum ? Maximum : d;
+                Value = System.Math.Max(Minimum, System.Math.Min(Maximum, d));
                 SelectAll();
             }
             catch
