@@ -201,9 +201,10 @@ namespace MileNix.Diagnostics
             {
                 Directory.CreateDirectory(this.FolderPath);
                 var limit = this.GetLimitDateTime(record.DateTime, this.Split, this.KeepSpan);
-                // Any file in the folder whose name contains BaseFileName counts as a log. With an
-                // empty BaseFileName, every file in the folder matches.
-                foreach (var i in Directory.EnumerateFiles(this.FolderPath).Select(o => new FileInfo(o)).Where(o => o.Name.Contains(this.BaseFileName)))
+                // Only a file named as this listener names its logs (a prefix of the split's
+                // length, BaseFileName, ".log") counts as a log; other files in the folder are kept.
+                var name = Path.GetFileName(this.BuildFilePath(record));
+                foreach (var i in Directory.EnumerateFiles(this.FolderPath).Select(o => new FileInfo(o)).Where(o => o.Name.Length == name.Length && o.Name.EndsWith(this.BaseFileName + ".log", StringComparison.Ordinal)))
                 {
                     if (i.LastWriteTime < limit)
                         i.Delete();

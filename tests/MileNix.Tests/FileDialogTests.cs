@@ -151,6 +151,27 @@ namespace MileNix.Tests
             Assert.Equal("saved", nameBox.Text);
             Assert.Equal("saved", form.ParameterStore.ControlFileInfo.PCSideInfo.SettingName);
             Assert.Equal((float?)12.3f, form.ParameterStore.GetStepP(1, 1));
+
+            // A file that fails to read while the model's initial control file is missing: the
+            // window's edits are still taken and the wait cursor goes.
+            var initial = new Paths().GetInitialFile(form.SelectedDeviceType.GetDeviceInfo().InitializeControlFileName);
+            File.Move(initial, initial + ".hidden");
+            try
+            {
+                Click("OpenControlMenu", Answer<ReadControlDialog>(o =>
+                {
+                    Select(o, file);
+                    File.WriteAllText(file, "damaged\n");
+                    Press(o, "OpenButton");
+                }));
+            }
+            finally
+            {
+                File.Move(initial + ".hidden", initial);
+            }
+            nameBox.Text = "edited";
+            Assert.Equal("edited", form.ParameterStore.ControlFileInfo.PCSideInfo.SettingName);
+            Assert.Equal(Cursors.Default, form.Cursor);
         }
 
         [Fact]

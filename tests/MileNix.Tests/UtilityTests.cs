@@ -20,11 +20,19 @@ namespace MileNix.Tests
                 Split = FileLogTraceListener.SplitType.Day,
                 KeepSpan = 5,
             };
+            // Of the files older than the keep span, only the listener's own logs are deleted.
+            Directory.CreateDirectory(folder);
+            var old = DateTime.Now.AddDays(-10);
+            foreach (var name in new[] { "20200101 Trace.log", "Trace notes.txt" })
+            {
+                File.WriteAllText(Path.Combine(folder, name), "old");
+                File.SetLastWriteTime(Path.Combine(folder, name), old);
+            }
             listener.WriteLine("起動");
             listener.Close();
 
-            var file = Directory.GetFiles(folder).Single();
-            Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + " Trace.log", Path.GetFileName(file));
+            var file = Path.Combine(folder, DateTime.Now.ToString("yyyyMMdd") + " Trace.log");
+            Assert.Equal(new[] { file, Path.Combine(folder, "Trace notes.txt") }, Directory.GetFiles(folder).OrderBy(o => o));
             Assert.Contains("起動", File.ReadAllText(file, Encoding.UTF8));
         }
 

@@ -68,9 +68,9 @@ namespace MileNix.Windows.Forms
 
             public override float GetPosX(SizeF textSize)
             {
-                // Right-aligns text so its end sits at the right margin, adjusted by the hard
-                // margin.
-                return _args.MarginBounds.Right - textSize.Width + _args.PageSettings.HardMarginX;
+                // Right-aligns text so its end sits at the right margin; subtracting the hard
+                // margin converts to printable-area coordinates, as for the left position.
+                return _args.MarginBounds.Right - textSize.Width - _args.PageSettings.HardMarginX;
             }
         }
 

@@ -306,8 +306,10 @@ namespace MileNix.Windows.Forms
                     var path = new Paths().GetInitialFile(deviceInfo.InitializeControlFileName);
                     if (path.IsNullOrEmpty())
                     {
-                        // Returning here skips AssignEvents and leaves the wait cursor set,
-                        // because no initial control file exists for this model.
+                        // No initial control file exists for this model: the handlers are
+                        // reattached and the cursor put back before returning.
+                        AssignEvents();
+                        Cursor = Cursors.Default;
                         return;
                     }
                     new ControlReader().ReadWithoutMetaInfo(path, ParameterStore);

@@ -124,10 +124,6 @@ namespace MileNix.Windows.Forms
 
         private void EndPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            // Subscribers are notified before the handlers are detached and before PageMax is set,
-            // so they cannot read the new page total here.
-            this.OnEndPreviewPrint(EventArgs.Empty);
-
             (sender as System.Drawing.Printing.PrintDocument).EndPrint -= this.EndPrint;
             (sender as System.Drawing.Printing.PrintDocument).PrintPage -= this.Document_PrintPage;
             (sender as System.Drawing.Printing.PrintDocument).BeginPrint -= this.Document_BeginPrint;
@@ -135,6 +131,9 @@ namespace MileNix.Windows.Forms
             // The count gathered during this render becomes the preview's page total, for example
             // a render that fires PrintPage three times gives PageMax 3.
             this.SelectedPreview.PageMax = this.PageCounter;
+
+            // Subscribers are notified after PageMax is set, so they read the new page total.
+            this.OnEndPreviewPrint(EventArgs.Empty);
         }
 
         protected void OnEndPreviewPrint(EventArgs e)
